@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Any method matching this takes no parameters and returns void.
+/// </summary>
+public delegate void PauseMenuDelegate();

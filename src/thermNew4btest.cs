@@ -1,0 +1,353 @@
+/// <summary>
+/// Same probe and gauge controller as the 4a variant. Only the pipe and air target temperatures
+/// differ.
+/// </summary>
+public class thermNew4btest : UnityEngine.MonoBehaviour
+{
+
+    public UnityEngine.Texture aTexture;
+    /// <summary>
+    /// This is static and shared across all instances. It starts at 20.2 and persists between scene
+    /// loads.
+    /// </summary>
+    public static float thermCount = 20.2f;
+    public float thermGoal = 20f;
+    public UnityEngine.GUISkin customSkin;
+    public UnityEngine.GUISkin customSkin1;
+    public UnityEngine.GUISkin customSkin2;
+    public string thermCountPrint;
+    public string objectHitter;
+    public UnityEngine.LayerMask myThermLayerMask;
+    public UnityEngine.LayerMask myGaugeLayerMask;
+    /// <summary>
+    /// The readout is only drawn while this is true. Start clears it, so other code must set it.
+    /// </summary>
+    public static bool tempBool;
+
+    public UnityEngine.Camera cameraBlueGauge;
+    public UnityEngine.Camera cameraRedGauge;
+    public static bool zoomBlueBool;
+    public static bool zoomRedBool;
+
+    public static bool redOnBool;
+    public static bool blueOnBool;
+
+    private rednob jsScript1;  //actually just the color of the texture the mouse circles when it's over this balancing/release valve game object
+    private bluenob jsScript2;
+
+    private redhand jsScript3; //the script that stops the recovery unit and connects the hose to the
+    private bluehand jsScript4; //unit
+
+    private RecoveryUnitRed jsScript5; //script for the recovery unit itself - yellow light etc - holds system knowledge of whether still connected
+    private RecoveryUnitBlue jsScript6; //script for the recovery unit itself - yellow light etc - holds system knowledge of whether still connected
+
+
+    /// <summary>
+    /// This looks up sibling components on the same GameObject. Any that are absent stay null.
+    /// </summary>
+    void Awake()
+    {
+        this.jsScript1 = this.GetComponent<rednob>();
+        this.jsScript2 = this.GetComponent<bluenob>();
+        this.jsScript3 = this.GetComponent<redhand>();
+        this.jsScript4 = this.GetComponent<bluehand>();
+        this.jsScript5 = this.GetComponent<RecoveryUnitRed>();
+        this.jsScript6 = this.GetComponent<RecoveryUnitBlue>();
+    }
+
+    /// <summary>
+    /// Everything starts disconnected and unzoomed, which resets the static flags left over from
+    /// earlier scenes.
+    /// </summary>
+    void Start()
+    {
+        zoomRedBool = false;
+        zoomBlueBool = false;
+        this.cameraBlueGauge.enabled = false;
+        this.cameraRedGauge.enabled = false;
+        redOnBool = false;
+        blueOnBool = false;
+        tempBool = false;
+
+
+    }
+
+
+    void Update()
+    {
+
+
+        // One mouse ray serves both the thermometer mask and the gauge mask, so one click can hit
+        // both.
+        UnityEngine.Ray MyRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+        UnityEngine.RaycastHit hit;
+
+        if (UnityEngine.Input.GetMouseButtonDown(0) && UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myThermLayerMask))
+        {
+            UnityEngine.Debug.Log("You hit: " + hit.collider.gameObject);
+            // The tag becomes the probe label unless a pipe check below renames it.
+            objectHitter = hit.collider.gameObject.tag;
+
+
+            if (hit.collider.gameObject.tag == "Pipe to Compressor")   //suction line is a child of Pipe TO Compressor
+            {
+                objectHitter = "Suction Line";
+                thermGoal = 1f;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to Condenser")
+            {
+                thermGoal = 63f;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to Receiver")    //condenser to receiver is a child of pipe to receiver
+            {
+                thermGoal = 29f;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to Evaporator")  //liquid line to expansion valve is a child of pipe to Evaporator
+            {
+                objectHitter = "Liquid Line";
+                thermGoal = -5;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to ExpansionValve")  //liquid line is a further child of pipe to expansion valve
+            {
+                objectHitter = "Liquid Line";
+                // This goal is not a whole number. The reading steps by 0.1, so the goal of 28.6
+                // is approached in tenths.
+                thermGoal = 28.6f;
+            }
+
+
+
+            if (hit.collider.gameObject.tag == "Air on Condensor") //approx ambient
+            {
+                thermGoal = 20f;
+            }
+
+            if (hit.collider.gameObject.tag == "Air off Condensor")  //slightly warmer than ambient
+            {
+                thermGoal = 27f;
+            }
+
+
+            if (hit.collider.gameObject.tag == "Air on Evaporator")  //Slightly cooler than ambient
+            {
+                thermGoal = 10f;
+            }
+
+            if (hit.collider.gameObject.tag == "Air off Evaporator")  //a lot cooler than ambient
+            {
+                // Tags are tested independently. A collider has one tag, so at most one goal
+                // applies per click.
+                thermGoal = -2f;
+            }
+        }
+
+        if (UnityEngine.Input.GetMouseButtonDown(0))
+        {
+            // Every left click drops both zooms first, so clicking anywhere else returns to the
+            // main view.
+            if (zoomBlueBool)
+            {
+                zoomBlueBool = false;
+            }
+            if (zoomRedBool)
+            {
+                zoomRedBool = false;
+            }
+
+
+            if (UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myGaugeLayerMask))
+            {
+                UnityEngine.Debug.Log("Gauge: " + hit.collider.gameObject);
+                // Each press toggles that set's state. The hose and recovery-unit flags follow it
+                // later in this frame.
+                if (hit.collider.tag == "redOn")
+                {
+                    UnityEngine.Debug.Log("you pressed redon");
+                    if (redOnBool == true)
+                    {
+                        redOnBool = false;
+                        UnityEngine.Debug.Log("you pressed redon it's off");
+
+                    }
+                    else
+                    {
+
+                        redOnBool = true;
+
+                        UnityEngine.Debug.Log("you pressed redon it's on");
+                    }
+                }
+                if (hit.collider.tag == "blueOn")
+                {
+                    UnityEngine.Debug.Log("you pressed blueon");
+
+                    if (blueOnBool == true)
+                    {
+                        blueOnBool = false;
+                        UnityEngine.Debug.Log("you pressed blueon it's off");
+                    }
+                    else
+                    {
+                        blueOnBool = true;
+                        UnityEngine.Debug.Log("you pressed blueon it's on");
+                    }
+                }
+                if (hit.collider.tag == "blueGaugeZoom")
+                {
+                    if (zoomBlueBool == true)
+                    {
+                        zoomBlueBool = false;
+                    }
+                    else
+                    {
+                        zoomBlueBool = true;
+
+                    }
+
+                }
+                else
+                {
+                    zoomBlueBool = false;
+                }
+
+                if (hit.collider.tag == "redGaugeZoom")
+                {
+                    if (zoomRedBool == true)
+                    {
+                        zoomRedBool = false;
+                    }
+                    else
+                    {
+                        zoomRedBool = true;
+                    }
+                }
+                else
+                {
+                    zoomRedBool = false;
+                }
+
+            }
+        }
+
+
+
+
+
+
+
+
+        // The reading steps 0.1 per frame, so the speed depends on frame rate. For example, going
+        // from 20.2 to -2 takes about 222 frames.
+        if (thermCount < thermGoal)
+        {
+            thermCount = thermCount + 0.1f;
+        }
+        if (thermCount > thermGoal)
+        {
+            thermCount = thermCount - 0.1f;
+        }
+
+        this.thermCountPrint = thermCount.ToString("F1");
+
+        // While the red set is off, the connection flags are forced off every frame, overriding
+        // other scripts.
+        if (redOnBool == false)
+        {
+            redOn.redOnBool = false;
+            redOff.redOffBool = true;
+            redhand.testredhandOnBool = false;
+            redhand.testredhandBool = false;
+            AnimateWrench1.connected = false;
+            RecoveryUnitRed.recoConBool = false;
+            RecoveryUnitRed.recoConOnBool = false; // so the unit stops responding to gaugeNob tag
+        }
+        else
+        {
+            redOn.redOnBool = true;
+            redOff.redOffBool = false;
+            AnimateWrench1.connected = true;
+        }
+
+
+        if (blueOnBool == false)
+        {
+            blueOn.blueOnBool = false;
+            blueOff.blueOffBool = true;
+            bluehand.testbluehandOnBool = false;  //ie power isn't hooked up to anything
+            bluehand.testbluehandBool = false;
+
+            RecoveryUnitBlue.recoConBool = false;
+            RecoveryUnitBlue.recoConOnBool = false; // so the unit stops responding to gaugeNob tag
+
+            AnimateWrench2.connected = false;
+        }
+        else
+        {
+            blueOn.blueOnBool = true;
+            blueOff.blueOffBool = false;
+            AnimateWrench2.connected = true;
+        }
+
+
+
+
+
+        // Blue wins if both zooms are set: the red flag is cleared before its own check runs.
+        if (zoomBlueBool == true)
+        {
+            this.cameraBlueGauge.enabled = true;
+            zoomRedBool = false;
+        }
+        else
+        {
+            this.cameraBlueGauge.enabled = false;
+        }
+
+
+        if (zoomRedBool == true)
+        {
+            this.cameraRedGauge.enabled = true;
+            zoomBlueBool = false;
+        }
+        else
+        {
+            this.cameraRedGauge.enabled = false;
+        }
+
+
+
+
+    }
+
+
+
+    /// <summary>
+    /// The label is drawn twice at the same position with different skins to layer the styles. The
+    /// order of the skins matters.
+    /// </summary>
+    void OnGUI()
+    {
+        UnityEngine.GUI.skin = this.customSkin2;
+
+        if (tempBool == true)
+        {
+            UnityEngine.GUI.Label(new UnityEngine.Rect(-43f, 330f, 400f, 400f), this.aTexture);
+
+            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+            UnityEngine.GUI.skin = this.customSkin1;
+            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+
+            UnityEngine.GUI.skin = this.customSkin;
+            UnityEngine.GUI.Label(new UnityEngine.Rect(90, 375f, 200, 200), this.thermCountPrint + "c");
+        }
+
+
+
+
+
+    }
+}

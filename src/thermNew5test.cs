@@ -1,0 +1,339 @@
+/// <summary>
+/// Probe and gauge controller variant that drives redhand5 instead of redhand on the red side.
+/// </summary>
+public class thermNew5test : UnityEngine.MonoBehaviour
+{
+
+    public UnityEngine.Texture aTexture;
+    /// <summary>
+    /// This is static and shared by every instance. It starts at 20.2 and persists between scene
+    /// loads.
+    /// </summary>
+    public static float thermCount = 20.2f;
+    public float thermGoal = 20f;
+    public UnityEngine.GUISkin customSkin;
+    public UnityEngine.GUISkin customSkin1;
+    public UnityEngine.GUISkin customSkin2;
+    public string thermCountPrint;
+    public string objectHitter;
+    public UnityEngine.LayerMask myThermLayerMask;
+    public UnityEngine.LayerMask myGaugeLayerMask;
+    /// <summary>
+    /// The readout is only drawn while this is true, and Start clears it.
+    /// </summary>
+    public static bool tempBool;
+
+    public UnityEngine.Camera cameraBlueGauge;
+    public UnityEngine.Camera cameraRedGauge;
+    public static bool zoomBlueBool;
+    public static bool zoomRedBool;
+
+    public static bool redOnBool;
+    public static bool blueOnBool;
+
+    private rednob jsScript1;  //actually just the color of the texture the mouse circles when it's over this balancing/release valve game object
+    private bluenob jsScript2;
+
+    private redhand5 jsScript3; //the script that stops the recovery unit and connects the hose to the
+    private bluehand jsScript4; //unit
+
+    private RecoveryUnitRed jsScript5; //script for the recovery unit itself - yellow light etc - holds system knowledge of whether still connected
+    private RecoveryUnitBlue jsScript6; //script for the recovery unit itself - yellow light etc - holds system knowledge of whether still connected
+
+
+    /// <summary>
+    /// Sibling components are fetched once. Any that are missing stay null.
+    /// </summary>
+    void Awake()
+    {
+        this.jsScript1 = this.GetComponent<rednob>();
+        this.jsScript2 = this.GetComponent<bluenob>();
+        this.jsScript3 = this.GetComponent<redhand5>();
+        this.jsScript4 = this.GetComponent<bluehand>();
+        this.jsScript5 = this.GetComponent<RecoveryUnitRed>();
+        this.jsScript6 = this.GetComponent<RecoveryUnitBlue>();
+    }
+
+    /// <summary>
+    /// This resets the static connection and zoom flags, which otherwise carry over from a previous
+    /// scene.
+    /// </summary>
+    void Start()
+    {
+        zoomRedBool = false;
+        zoomBlueBool = false;
+        this.cameraBlueGauge.enabled = false;
+        this.cameraRedGauge.enabled = false;
+        redOnBool = false;
+        blueOnBool = false;
+        tempBool = false;
+
+
+    }
+
+
+    void Update()
+    {
+
+
+        // One ray is tested against both the thermometer mask and the gauge mask.
+        UnityEngine.Ray MyRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+        UnityEngine.RaycastHit hit;
+
+        if (UnityEngine.Input.GetMouseButtonDown(0) && UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myThermLayerMask))
+        {
+            UnityEngine.Debug.Log("You hit: " + hit.collider.gameObject);
+            objectHitter = hit.collider.gameObject.tag;
+
+
+            if (hit.collider.gameObject.tag == "Pipe to Compressor")   //suction line is a child of Pipe TO Compressor
+            {
+                objectHitter = "Suction Line";
+                thermGoal = 1f;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to Condenser")
+            {
+                thermGoal = 63f;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to Receiver")    //condenser to receiver is a child of pipe to receiver
+            {
+                thermGoal = 29f;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to Evaporator")  //liquid line to expansion valve is a child of pipe to Evaporator
+            {
+                objectHitter = "Liquid Line";
+                thermGoal = -5;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to ExpansionValve")  //liquid line is a further child of pipe to expansion valve
+            {
+                objectHitter = "Liquid Line";
+                thermGoal = 29f;
+            }
+
+
+
+            if (hit.collider.gameObject.tag == "Air on Condensor") //approx ambient
+            {
+                thermGoal = 20f;
+            }
+
+            if (hit.collider.gameObject.tag == "Air off Condensor")  //slightly warmer than ambient
+            {
+                thermGoal = 27f;
+            }
+
+
+            if (hit.collider.gameObject.tag == "Air on Evaporator")  //Slightly cooler than ambient
+            {
+                // In this variant the air on the evaporator goal is 1, and the air off goal below
+                // is -5.
+                thermGoal = 1f;
+            }
+
+            if (hit.collider.gameObject.tag == "Air off Evaporator")  //a lot cooler than ambient
+            {
+                thermGoal = -5f;
+            }
+        }
+
+        if (UnityEngine.Input.GetMouseButtonDown(0))
+        {
+            // Both zooms are cleared on every click. There is no else branch below, so this is
+            // what drops zoom when another target is hit.
+            if (zoomBlueBool)
+            {
+                zoomBlueBool = false;
+            }
+            if (zoomRedBool)
+            {
+                zoomRedBool = false;
+            }
+
+
+            if (UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myGaugeLayerMask))
+            {
+                UnityEngine.Debug.Log("Gauge: " + hit.collider.gameObject);
+                // Each press toggles the set. The dependent flags are updated later in this same
+                // Update.
+                if (hit.collider.tag == "redOn")
+                {
+                    UnityEngine.Debug.Log("you pressed redon");
+                    if (redOnBool == true)
+                    {
+                        redOnBool = false;
+                        UnityEngine.Debug.Log("you pressed redon it's off");
+
+                    }
+                    else
+                    {
+
+                        redOnBool = true;
+
+                        UnityEngine.Debug.Log("you pressed redon it's on");
+                    }
+                }
+                if (hit.collider.tag == "blueOn")
+                {
+                    UnityEngine.Debug.Log("you pressed blueon");
+
+                    if (blueOnBool == true)
+                    {
+                        blueOnBool = false;
+                        UnityEngine.Debug.Log("you pressed blueon it's off");
+                    }
+                    else
+                    {
+                        blueOnBool = true;
+                        UnityEngine.Debug.Log("you pressed blueon it's on");
+                    }
+                }
+                if (hit.collider.tag == "blueGaugeZoom")
+                {
+                    if (zoomBlueBool == true)
+                    {
+                        zoomBlueBool = false;
+                    }
+                    else
+                    {
+                        zoomBlueBool = true;
+
+                    }
+
+                }
+
+                if (hit.collider.tag == "redGaugeZoom")
+                {
+                    if (zoomRedBool == true)
+                    {
+                        zoomRedBool = false;
+                    }
+                    else
+                    {
+                        zoomRedBool = true;
+                    }
+                }
+
+            }
+        }
+
+
+
+
+
+
+
+
+        // The reading steps 0.1 per frame. For example, going from 20.2 to -5 takes about 252
+        // frames.
+        if (thermCount < thermGoal)
+        {
+            thermCount = thermCount + 0.1f;
+        }
+        if (thermCount > thermGoal)
+        {
+            thermCount = thermCount - 0.1f;
+        }
+
+        this.thermCountPrint = thermCount.ToString("F1");
+
+        // While the red set is off, the redhand5, wrench and recovery flags are forced off every
+        // frame.
+        if (redOnBool == false)
+        {
+            redOn.redOnBool = false;
+            redOff.redOffBool = true;
+            redhand5.testredhandOnBool = false;
+            redhand5.testredhandBool = false;
+            AnimateWrench1.connected = false;
+            RecoveryUnitRed.recoConBool = false;
+            RecoveryUnitRed.recoConOnBool = false; // so the unit stops responding to gaugeNob tag
+        }
+        else
+        {
+            redOn.redOnBool = true;
+            redOff.redOffBool = false;
+            AnimateWrench1.connected = true;
+        }
+
+
+        if (blueOnBool == false)
+        {
+            blueOn.blueOnBool = false;
+            blueOff.blueOffBool = true;
+            bluehand.testbluehandOnBool = false;  //ie power isn't hooked up to anything
+            bluehand.testbluehandBool = false;
+
+            RecoveryUnitBlue.recoConBool = false;
+            RecoveryUnitBlue.recoConOnBool = false; // so the unit stops responding to gaugeNob tag
+
+            AnimateWrench2.connected = false;
+        }
+        else
+        {
+            blueOn.blueOnBool = true;
+            blueOff.blueOffBool = false;
+            AnimateWrench2.connected = true;
+        }
+
+
+
+
+
+        // Blue takes precedence: the red flag is cleared before red is checked.
+        if (zoomBlueBool == true)
+        {
+            this.cameraBlueGauge.enabled = true;
+            zoomRedBool = false;
+        }
+        else
+        {
+            this.cameraBlueGauge.enabled = false;
+        }
+
+
+        if (zoomRedBool == true)
+        {
+            this.cameraRedGauge.enabled = true;
+            zoomBlueBool = false;
+        }
+        else
+        {
+            this.cameraRedGauge.enabled = false;
+        }
+
+
+
+
+    }
+
+
+
+    /// <summary>
+    /// The label is drawn twice with two skins at the same rectangle to layer the styles.
+    /// </summary>
+    void OnGUI()
+    {
+        UnityEngine.GUI.skin = this.customSkin2;
+
+        if (tempBool == true)
+        {
+            UnityEngine.GUI.Label(new UnityEngine.Rect(-43f, 330f, 400f, 400f), this.aTexture);
+
+            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+            UnityEngine.GUI.skin = this.customSkin1;
+            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+
+            UnityEngine.GUI.skin = this.customSkin;
+            UnityEngine.GUI.Label(new UnityEngine.Rect(90, 375f, 200, 200), this.thermCountPrint + "c");
+        }
+
+
+
+
+
+    }
+}

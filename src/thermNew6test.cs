@@ -1,0 +1,337 @@
+/// <summary>
+/// Probe and gauge controller variant that uses redhand7 and bluehand7 for the hose hands.
+/// </summary>
+public class thermNew6test : UnityEngine.MonoBehaviour
+{
+
+    public UnityEngine.Texture aTexture;
+    /// <summary>
+    /// This is static and shared by all instances, starting at 20.2. It is not reset by Start.
+    /// </summary>
+    public static float thermCount = 20.2f;
+    public float thermGoal = 20f;
+    public UnityEngine.GUISkin customSkin;
+    public UnityEngine.GUISkin customSkin1;
+    public UnityEngine.GUISkin customSkin2;
+    public string thermCountPrint;
+    public string objectHitter;
+    public UnityEngine.LayerMask myThermLayerMask;
+    public UnityEngine.LayerMask myGaugeLayerMask;
+    /// <summary>
+    /// The readout is drawn only while this is true, and Start clears it.
+    /// </summary>
+    public static bool tempBool;
+
+    public UnityEngine.Camera cameraBlueGauge;
+    public UnityEngine.Camera cameraRedGauge;
+    public static bool zoomBlueBool;
+    public static bool zoomRedBool;
+
+    public static bool redOnBool;
+    public static bool blueOnBool;
+
+    private rednob jsScript1;  //actually just the color of the texture the mouse circles when it's over this balancing/release valve game object
+    private bluenob jsScript2;
+
+    private redhand7 jsScript3; //the script that stops the recovery unit and connects the hose to the
+    private bluehand7 jsScript4; //unit
+
+    private RecoveryUnitRed jsScript5; //script for the recovery unit itself - yellow light etc - holds system knowledge of whether still connected
+    private RecoveryUnitBlue jsScript6; //script for the recovery unit itself - yellow light etc - holds system knowledge of whether still connected
+
+
+    /// <summary>
+    /// Sibling components are fetched once, and missing ones stay null.
+    /// </summary>
+    void Awake()
+    {
+        this.jsScript1 = this.GetComponent<rednob>();
+        this.jsScript2 = this.GetComponent<bluenob>();
+        this.jsScript3 = this.GetComponent<redhand7>();
+        this.jsScript4 = this.GetComponent<bluehand7>();
+        this.jsScript5 = this.GetComponent<RecoveryUnitRed>();
+        this.jsScript6 = this.GetComponent<RecoveryUnitBlue>();
+    }
+
+    /// <summary>
+    /// This resets the static flags, which otherwise survive scene changes.
+    /// </summary>
+    void Start()
+    {
+        zoomRedBool = false;
+        zoomBlueBool = false;
+        this.cameraBlueGauge.enabled = false;
+        this.cameraRedGauge.enabled = false;
+        redOnBool = false;
+        blueOnBool = false;
+        tempBool = false;
+
+
+    }
+
+
+    void Update()
+    {
+
+
+        // One ray serves both the thermometer mask and the gauge mask.
+        UnityEngine.Ray MyRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+        UnityEngine.RaycastHit hit;
+
+        if (UnityEngine.Input.GetMouseButtonDown(0) && UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myThermLayerMask))
+        {
+            UnityEngine.Debug.Log("You hit: " + hit.collider.gameObject);
+            objectHitter = hit.collider.gameObject.tag;
+
+
+            if (hit.collider.gameObject.tag == "Pipe to Compressor")   //suction line is a child of Pipe TO Compressor
+            {
+                objectHitter = "Suction Line";
+                // The suction line goal is 5 here and the receiver pipe goal is 25, unlike the
+                // other variants.
+                thermGoal = 5f;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to Condenser")
+            {
+                thermGoal = 63f;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to Receiver")    //condenser to receiver is a child of pipe to receiver
+            {
+                thermGoal = 25f;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to Evaporator")  //liquid line to expansion valve is a child of pipe to Evaporator
+            {
+                objectHitter = "Liquid Line";
+                thermGoal = -5;
+            }
+
+            if (hit.collider.gameObject.tag == "Pipe to ExpansionValve")  //liquid line is a further child of pipe to expansion valve
+            {
+                objectHitter = "Liquid Line";
+                thermGoal = 29f;
+            }
+
+
+
+            if (hit.collider.gameObject.tag == "Air on Condensor") //approx ambient
+            {
+                thermGoal = 20f;
+            }
+
+            if (hit.collider.gameObject.tag == "Air off Condensor")  //slightly warmer than ambient
+            {
+                thermGoal = 27f;
+            }
+
+
+            if (hit.collider.gameObject.tag == "Air on Evaporator")  //Slightly cooler than ambient
+            {
+                thermGoal = 10f;
+            }
+
+            if (hit.collider.gameObject.tag == "Air off Evaporator")  //a lot cooler than ambient
+            {
+                thermGoal = 8f;
+            }
+        }
+
+        if (UnityEngine.Input.GetMouseButtonDown(0))
+        {
+            // Every click clears both zooms. With no else branches below, this alone ends the zoom
+            // when another target is clicked.
+            if (zoomBlueBool)
+            {
+                zoomBlueBool = false;
+            }
+            if (zoomRedBool)
+            {
+                zoomRedBool = false;
+            }
+
+
+            if (UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myGaugeLayerMask))
+            {
+                UnityEngine.Debug.Log("Gauge: " + hit.collider.gameObject);
+                // Each press toggles the set's state. The dependent flags follow later in this
+                // frame.
+                if (hit.collider.tag == "redOn")
+                {
+                    UnityEngine.Debug.Log("you pressed redon");
+                    if (redOnBool == true)
+                    {
+                        redOnBool = false;
+                        UnityEngine.Debug.Log("you pressed redon it's off");
+
+                    }
+                    else
+                    {
+
+                        redOnBool = true;
+
+                        UnityEngine.Debug.Log("you pressed redon it's on");
+                    }
+                }
+                if (hit.collider.tag == "blueOn")
+                {
+                    UnityEngine.Debug.Log("you pressed blueon");
+
+                    if (blueOnBool == true)
+                    {
+                        blueOnBool = false;
+                        UnityEngine.Debug.Log("you pressed blueon it's off");
+                    }
+                    else
+                    {
+                        blueOnBool = true;
+                        UnityEngine.Debug.Log("you pressed blueon it's on");
+                    }
+                }
+                if (hit.collider.tag == "blueGaugeZoom")
+                {
+                    if (zoomBlueBool == true)
+                    {
+                        zoomBlueBool = false;
+                    }
+                    else
+                    {
+                        zoomBlueBool = true;
+
+                    }
+
+                }
+
+                if (hit.collider.tag == "redGaugeZoom")
+                {
+                    if (zoomRedBool == true)
+                    {
+                        zoomRedBool = false;
+                    }
+                    else
+                    {
+                        zoomRedBool = true;
+                    }
+                }
+
+            }
+        }
+
+
+
+
+
+
+
+
+        // The reading steps 0.1 per frame. For example, going from 20.2 to a goal of 5 takes about
+        // 152 frames.
+        if (thermCount < thermGoal)
+        {
+            thermCount = thermCount + 0.1f;
+        }
+        if (thermCount > thermGoal)
+        {
+            thermCount = thermCount - 0.1f;
+        }
+
+        this.thermCountPrint = thermCount.ToString("F1");
+
+        // While the red set is off, the redhand7, wrench and recovery flags are forced off every
+        // frame.
+        if (redOnBool == false)
+        {
+            redOn.redOnBool = false;
+            redOff.redOffBool = true;
+            redhand7.testredhandOnBool = false;
+            redhand7.testredhandBool = false;
+            AnimateWrench1.connected = false;
+            RecoveryUnitRed.recoConBool = false;
+            RecoveryUnitRed.recoConOnBool = false; // so the unit stops responding to gaugeNob tag
+        }
+        else
+        {
+            redOn.redOnBool = true;
+            redOff.redOffBool = false;
+            AnimateWrench1.connected = true;
+        }
+
+
+        if (blueOnBool == false)
+        {
+            blueOn.blueOnBool = false;
+            blueOff.blueOffBool = true;
+            bluehand7.testbluehandOnBool = false;  //ie power isn't hooked up to anything
+            bluehand7.testbluehandBool = false;
+
+            RecoveryUnitBlue.recoConBool = false;
+            RecoveryUnitBlue.recoConOnBool = false; // so the unit stops responding to gaugeNob tag
+
+            AnimateWrench2.connected = false;
+        }
+        else
+        {
+            blueOn.blueOnBool = true;
+            blueOff.blueOffBool = false;
+            AnimateWrench2.connected = true;
+        }
+
+
+
+
+
+        // Blue wins when both zooms are set, because red is cleared before its check.
+        if (zoomBlueBool == true)
+        {
+            this.cameraBlueGauge.enabled = true;
+            zoomRedBool = false;
+        }
+        else
+        {
+            this.cameraBlueGauge.enabled = false;
+        }
+
+
+        if (zoomRedBool == true)
+        {
+            this.cameraRedGauge.enabled = true;
+            zoomBlueBool = false;
+        }
+        else
+        {
+            this.cameraRedGauge.enabled = false;
+        }
+
+
+
+
+    }
+
+
+
+    /// <summary>
+    /// The label is drawn twice at the same place with two skins to layer the styles.
+    /// </summary>
+    void OnGUI()
+    {
+        UnityEngine.GUI.skin = this.customSkin2;
+
+        if (tempBool == true)
+        {
+            UnityEngine.GUI.Label(new UnityEngine.Rect(-43f, 330f, 400f, 400f), this.aTexture);
+
+            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+            UnityEngine.GUI.skin = this.customSkin1;
+            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+
+            UnityEngine.GUI.skin = this.customSkin;
+            UnityEngine.GUI.Label(new UnityEngine.Rect(90, 375f, 200, 200), this.thermCountPrint + "c");
+        }
+
+
+
+
+
+    }
+}

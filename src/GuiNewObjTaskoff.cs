@@ -114,6 +114,7 @@ public class GuiNewObjTaskoff : MonoBehaviour {
             thermNew6test.tempBool = true;
             thermNew7atest.tempBool = true;
             thermNew7btest.tempBool = true;
+            thermNew7test.tempBool = true;
             thermNewNoFault.tempBool = true;
         }
         else
@@ -128,6 +129,7 @@ public class GuiNewObjTaskoff : MonoBehaviour {
             thermNew6test.tempBool = false;
             thermNew7atest.tempBool = false;
             thermNew7btest.tempBool = false;
+            thermNew7test.tempBool = false;
             thermNewNoFault.tempBool = false;
         }    
         //VALVEWRENCHBOOL

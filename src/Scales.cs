@@ -42,8 +42,7 @@ public class Scales : MonoBehaviour {
 			GUI.Label (new Rect( Screen.width - 290,330, 400, 400), aTexture);
 			GUI.skin = customSkin;
 			string emptyLabel = emptyBottleWeight.ToString("F1");
-			// This label is fixed text and does not follow targetWeight or emptyBottleWeight.
-			GUI.Label (new Rect( Screen.width-147,380, 200, 200), "tar weight = 10.3");
+			GUI.Label (new Rect( Screen.width-147,380, 200, 200), "tar weight = " + emptyLabel);
 			GUI.skin = customSkind;
 			string weightLabel = gasWeight.ToString("F1");
 			GUI.Label (new Rect( Screen.width-147,412, 200, 200), "" + weightLabel);

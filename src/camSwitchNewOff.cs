@@ -295,12 +295,13 @@ void BoolCheck()
 }
 
 /// <summary>
-/// Finished only when all five task flags are true. Otherwise finishedBool is set back to false.
+/// Finished only when all five task flags that the position scripts write on camSwitchNew are true.
+/// Otherwise finishedBool is set back to false.
 /// </summary>
 void TestTrue()
 {
 
-	if(recBool == true && conBool == true && comBool == true && maxBool == true && expBool == true)
+	if(camSwitchNew.recBool == true && camSwitchNew.conBool == true && camSwitchNew.comBool == true && camSwitchNew.maxBool == true && camSwitchNew.expBool == true)
 	{
 		print("finished");
 		finishedBool = true;

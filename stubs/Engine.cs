@@ -36,6 +36,12 @@ namespace UnityEngine
 
 		public Transform transform { get { return (Transform)components[0]; } }
 
+		/// <summary>The first active object of the scene with the name.</summary>
+		public static GameObject Find(string name)
+		{
+			return Engine.objects.Find(o => o.name == name && o.activeInHierarchy);
+		}
+
 		public bool activeSelf { get { return active; } }
 
 		public bool activeInHierarchy

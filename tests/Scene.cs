@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -22,11 +23,12 @@ static class Scene
 		return o;
 	}
 
-	/// <summary>A clickable part: a unit box at the screen point, in front of the camera.</summary>
+	/// <summary>A clickable part: a 20-pixel box at the screen point, in front of the camera.</summary>
 	public static GameObject Part(string tag, float x, float y, int layer = 0)
 	{
 		GameObject o = Obj(tag, tag, layer);
 		o.transform.position = new Vector3(x, y, 10f);
+		o.transform.localScale = new Vector3(20f, 20f, 1f);
 		o.AddComponent<Collider>();
 		return o;
 	}
@@ -36,9 +38,38 @@ static class Scene
 		return Obj(name).AddComponent<T>();
 	}
 
+	/// <summary>Adds a component of a type known at run time.</summary>
+	public static Component Add(GameObject o, Type type)
+	{
+		return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(o, null);
+	}
+
+	/// <summary>Gives each public Camera and GameObject field its own new object named after the field.</summary>
+	public static T Wire<T>(T component) where T : Component
+	{
+		foreach (FieldInfo f in component.GetType().GetFields())
+		{
+			if (f.FieldType == typeof(Camera)) f.SetValue(component, Obj(f.Name, "MainCamera").AddComponent<Camera>());
+			else if (f.FieldType == typeof(GameObject)) f.SetValue(component, Obj(f.Name));
+		}
+		return component;
+	}
+
+	/// <summary>A field, static or of the target, by name.</summary>
+	public static FieldInfo Field(Type type, string name)
+	{
+		return type.GetField(name);
+	}
+
 	/// <summary>Clicks a GUI point (y counted from the top, as GUI rects are).</summary>
 	public static void ClickGui(float x, float y)
 	{
 		Engine.Click(x, Screen.height - y);
+	}
+
+	/// <summary>Whether the renderer of the active object with the name shows.</summary>
+	public static bool Lit(string name)
+	{
+		return GameObject.Find(name).GetComponent<Renderer>().enabled;
 	}
 }

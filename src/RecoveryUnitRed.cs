@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The recovery unit's yellow light on the red side: holds whether the unit is still connected, and shows while both flags are true.
+/// The recovery unit's yellow light on the red side: holds whether the unit is still connected,
+/// and shows while both flags are true.
 /// </summary>
 public class RecoveryUnitRed : MonoBehaviour {
 	public static bool recoConBool;

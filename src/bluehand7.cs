@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A blue gauge needle: shown while its hose is hooked up (OnBool) and its valve open; every instance shares the flags.
+/// A blue gauge needle: shown while its hose is hooked up (OnBool) and its valve open; every
+/// instance shares the flags.
 /// </summary>
 public class bluehand7 : MonoBehaviour {
 	public static bool testbluehandOnBool;

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A red gauge needle: shown while its hose is hooked up (OnBool) and its valve open; every instance shares the flags.
+/// A red gauge needle: shown while its hose is hooked up (OnBool) and its valve open; every
+/// instance shares the flags.
 /// </summary>
 public class redhandgoal : MonoBehaviour {
 	public static bool testredhandOnBool;

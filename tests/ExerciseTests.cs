@@ -131,10 +131,17 @@ public class ExerciseTests
 	}
 
 	[Fact]
-	public void RecoveryWaitsForTheWeightBeforeTheLight()
+	public void RecoveryWaitsForTheWeightBeforeEachLight()
 	{
 		MainScene s = Recovering(RecoveryPath.Length);
 		s.Click("rednob");
+		Assert.True(Engine.Showed("Stage 1 -"));
+		s = Recovering(RecoveryPath.Length);
+		Engine.Wait(6f);
+		s.Click("rednob");
+		Engine.Wait(1.5f);
+		s.Click("RecovSwitch");
+		s.Click("RecovBottleBluenob");
 		Assert.True(Engine.Showed("Stage 1 -"));
 	}
 

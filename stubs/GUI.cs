@@ -1,6 +1,5 @@
 // A stand-in for the Unity engine's immediate-mode GUI: controls are written to the frame's record,
 // and a press in a frame goes to the first control under it (GUI y counts down from the top).
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -81,7 +80,7 @@ namespace UnityEngine
 		public static float VerticalSlider(Rect position, float value, float topValue, float bottomValue)
 		{
 			if (Pressed(position)) value = topValue + (Point().y - position.y) / position.height * (bottomValue - topValue);
-			Engine.Record("slider " + position + " " + value.ToString("0.##", CultureInfo.InvariantCulture));
+			Engine.Record("slider " + position + " " + Engine.Format(value));
 			return value;
 		}
 	}

@@ -60,10 +60,10 @@ namespace UnityEngine
 			return found;
 		}
 
-		/// <summary>Where the ray enters the box, by the slab method; a ray that starts inside does not hit it.</summary>
+		/// <summary>Where the ray enters the box, by the slab method; a box behind the ray or around its origin is not hit.</summary>
 		private static bool Enter(Ray ray, Vector3 centre, Vector3 half, out float enter)
 		{
-			float near = 0f, far = float.MaxValue;
+			float near = float.MinValue, far = float.MaxValue;
 			enter = 0f;
 			for (int i = 0; i < 3; i++)
 			{
@@ -76,13 +76,9 @@ namespace UnityEngine
 				float t1 = (min - o) / d, t2 = (max - o) / d;
 				near = Math.Max(near, Math.Min(t1, t2));
 				far = Math.Min(far, Math.Max(t1, t2));
-				if (near > far) return false;
 			}
-			if (ray.origin.x > centre.x - half.x && ray.origin.x < centre.x + half.x
-				&& ray.origin.y > centre.y - half.y && ray.origin.y < centre.y + half.y
-				&& ray.origin.z > centre.z - half.z && ray.origin.z < centre.z + half.z) return false;
 			enter = near;
-			return true;
+			return near <= far && near >= 0f;
 		}
 	}
 }

@@ -25,14 +25,19 @@ static class Program
 			string[] word = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (word.Length == 0) continue;
 			if (word[0] == "quit") break;
+			bool known = true;
 			try
 			{
 				if (word[0] == "click") Engine.Click(float.Parse(word[1]), float.Parse(word[2]));
 				else if (word[0] == "wheel") { Engine.Wheel(float.Parse(word[1])); Engine.Frame(); }
 				else if (word[0] == "wait") Engine.Frames(int.Parse(word[1]));
-				else { Console.WriteLine("commands: click X Y, wheel D, wait N, quit"); continue; }
+				else known = false;
 			}
 			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
+			{
+				known = false;
+			}
+			if (!known)
 			{
 				Console.WriteLine("commands: click X Y, wheel D, wait N, quit");
 				continue;

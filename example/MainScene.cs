@@ -117,53 +117,50 @@ public class MainScene
 		Shown<RecoveryUnitBlue>("recovery unit blue light");
 
 		therm = thermObj.AddComponent<thermNew>();
-		thermNew t = therm;
-		t.purgeObj = purgeObj.transform;
-		t.recovObj = recoveryObj.transform;
-		t.leftPowerSwitch = switches["leftSidePowerSwitch"];
-		t.rightPowerSwitch = switches["rightSidePowerSwitch"];
-		t.leftPowerSwitchGoal = switches["leftSidePowerSwitchGoal"];
-		t.rightPowerSwitchGoal = switches["rightSidePowerSwitchGoal"];
-		t.redGauge0 = Obj("red gauge 0");
-		t.redGauge5 = Obj("red gauge 5");
-		t.redGauge7 = Obj("red gauge 7");
-		t.blueGauge0 = Obj("blue gauge 0");
-		t.blueGauge7 = Obj("blue gauge 7");
-		t.thermObjNRM = Obj("thermometer normal");
-		t.thermObj10 = Obj("thermometer fault");
-		t.cameraBlueGauge = Cam("blue gauge zoom camera", false);
-		t.cameraRedGauge = Cam("red gauge zoom camera", false);
-		t.aTexture = new Texture { name = "thermometer" };
-		t.myThermLayerMask = 1 << ThermLayer;
-		t.myGaugeLayerMask = 1 << GaugeLayer;
-		t.myRecoveryLayerMask = 1 << RecoveryLayer;
+		therm.purgeObj = purgeObj.transform;
+		therm.recovObj = recoveryObj.transform;
+		therm.leftPowerSwitch = switches["leftSidePowerSwitch"];
+		therm.rightPowerSwitch = switches["rightSidePowerSwitch"];
+		therm.leftPowerSwitchGoal = switches["leftSidePowerSwitchGoal"];
+		therm.rightPowerSwitchGoal = switches["rightSidePowerSwitchGoal"];
+		therm.redGauge0 = Obj("red gauge 0");
+		therm.redGauge5 = Obj("red gauge 5");
+		therm.redGauge7 = Obj("red gauge 7");
+		therm.blueGauge0 = Obj("blue gauge 0");
+		therm.blueGauge7 = Obj("blue gauge 7");
+		therm.thermObjNRM = Obj("thermometer normal");
+		therm.thermObj10 = Obj("thermometer fault");
+		therm.cameraBlueGauge = Cam("blue gauge zoom camera", false);
+		therm.cameraRedGauge = Cam("red gauge zoom camera", false);
+		therm.aTexture = new Texture { name = "thermometer" };
+		therm.myThermLayerMask = 1 << ThermLayer;
+		therm.myGaugeLayerMask = 1 << GaugeLayer;
+		therm.myRecoveryLayerMask = 1 << RecoveryLayer;
 
 		purgeObj.AddComponent<AudioSource>();
 		purge = purgeObj.AddComponent<PurgeScript>();
-		PurgeScript p = purge;
-		p.GuiObj = guiObj.transform;
-		p.thermObj = thermObj.transform;
-		p.recovObj = recoveryObj.transform;
-		p.purgeClip = new AudioClip { name = "purge" };
+		purge.GuiObj = guiObj.transform;
+		purge.thermObj = thermObj.transform;
+		purge.recovObj = recoveryObj.transform;
+		purge.purgeClip = new AudioClip { name = "purge" };
 
 		recoveryObj.AddComponent<AudioSource>();
 		scales = recoveryObj.AddComponent<Scales>();
 		scales.aTexture = new Texture { name = "scale" };
 		recovery = recoveryObj.AddComponent<RecoveryScript>();
-		RecoveryScript r = recovery;
-		r.GuiObj = guiObj.transform;
-		r.thermObj = thermObj.transform;
-		r.recovClip = new AudioClip { name = "recovery" };
-		r.purgeClip = p.purgeClip;
-		r.gaugeYellowGroundObj = Obj("gauge yellow hose on the ground", recoveryObj.transform);
-		r.bottleYellowGroundObj = Obj("bottle yellow hose on the ground", recoveryObj.transform);
-		r.gaugeYellowConnectedObj = Obj("gauge yellow hose connected", recoveryObj.transform);
-		r.bottleYellowConnectedObj = Obj("bottle yellow hose connected", recoveryObj.transform);
-		r.recSwitchPurgeObj = Obj("switch at purge", recoveryObj.transform);
-		r.recSwitchLiquidObj = Obj("switch at liquid", recoveryObj.transform);
-		r.recSwitchZeroObj = Obj("switch at zero", recoveryObj.transform);
-		r.recLightObj = Obj("unit light", recoveryObj.transform);
-		r.yellowGaugeTubes = Obj("yellow gauge tubes", recoveryObj.transform);
+		recovery.GuiObj = guiObj.transform;
+		recovery.thermObj = thermObj.transform;
+		recovery.recovClip = new AudioClip { name = "recovery" };
+		recovery.purgeClip = purge.purgeClip;
+		recovery.gaugeYellowGroundObj = Obj("gauge yellow hose on the ground", recoveryObj.transform);
+		recovery.bottleYellowGroundObj = Obj("bottle yellow hose on the ground", recoveryObj.transform);
+		recovery.gaugeYellowConnectedObj = Obj("gauge yellow hose connected", recoveryObj.transform);
+		recovery.bottleYellowConnectedObj = Obj("bottle yellow hose connected", recoveryObj.transform);
+		recovery.recSwitchPurgeObj = Obj("switch at purge", recoveryObj.transform);
+		recovery.recSwitchLiquidObj = Obj("switch at liquid", recoveryObj.transform);
+		recovery.recSwitchZeroObj = Obj("switch at zero", recoveryObj.transform);
+		recovery.recLightObj = Obj("unit light", recoveryObj.transform);
+		recovery.yellowGaugeTubes = Obj("yellow gauge tubes", recoveryObj.transform);
 
 		GameObject highWrench = Obj("high side wrench");
 		highWrench.AddComponent<Animation>();
@@ -184,9 +181,8 @@ public class MainScene
 		Obj("expansion valve").AddComponent<exposScript>().transform.localPosition = new Vector3(4.55f, 0, -3.05f);
 
 		gui = guiObj.AddComponent<GuiNewObj>();
-		GuiNewObj g = gui;
-		g.purgeObj = purgeObj.transform;
-		g.recovObj = recoveryObj.transform;
+		gui.purgeObj = purgeObj.transform;
+		gui.recovObj = recoveryObj.transform;
 	}
 
 	/// <summary>The screen point of the part with the tag.</summary>

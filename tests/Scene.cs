@@ -55,12 +55,6 @@ static class Scene
 		return component;
 	}
 
-	/// <summary>A field, static or of the target, by name.</summary>
-	public static FieldInfo Field(Type type, string name)
-	{
-		return type.GetField(name);
-	}
-
 	/// <summary>Clicks a GUI point (y counted from the top, as GUI rects are).</summary>
 	public static void ClickGui(float x, float y)
 	{

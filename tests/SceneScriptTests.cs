@@ -20,25 +20,25 @@ public class SceneScriptTests
 	{
 		Scene.New();
 		Component therm = Scene.Wire(Scene.Add(Scene.Obj("thermometer"), script));
-		Scene.Field(script, "myThermLayerMask").SetValue(therm, (LayerMask)(1 << 8));
-		Scene.Field(script, "myGaugeLayerMask").SetValue(therm, (LayerMask)(1 << 9));
+		script.GetField("myThermLayerMask").SetValue(therm, (LayerMask)(1 << 8));
+		script.GetField("myGaugeLayerMask").SetValue(therm, (LayerMask)(1 << 9));
 		Scene.Part("Pipe to Receiver", 100, 300, 8);
 		Scene.Part("redOn", 200, 300, 9);
 		Scene.Part("redGaugeZoom", 300, 300, 9);
 		Engine.Frame();
-		Scene.Field(script, "tempBool").SetValue(null, true);
-		Scene.Field(script, "thermCount").SetValue(null, 20f);
+		script.GetField("tempBool").SetValue(null, true);
+		script.GetField("thermCount").SetValue(null, 20f);
 		Engine.Click(100, 300);
 		Assert.True(Engine.Showed("label (30, 425, 600, 40) Pipe to Receiver"));
-		Assert.Equal(receiver, Scene.Field(script, "thermGoal").GetValue(therm));
+		Assert.Equal(receiver, script.GetField("thermGoal").GetValue(therm));
 		Engine.Frames(300);
-		Assert.InRange((float)Scene.Field(script, "thermCount").GetValue(null), receiver - 0.1f, receiver + 0.1f);
+		Assert.InRange((float)script.GetField("thermCount").GetValue(null), receiver - 0.1f, receiver + 0.1f);
 		Engine.Click(200, 300);
 		Assert.True(redOn.redOnBool && AnimateWrench1.connected);
 		Engine.Click(300, 300);
-		Assert.True(((Camera)Scene.Field(script, "cameraRedGauge").GetValue(therm)).enabled);
+		Assert.True(((Camera)script.GetField("cameraRedGauge").GetValue(therm)).enabled);
 		Engine.Click(100, 300);
-		Assert.False(((Camera)Scene.Field(script, "cameraRedGauge").GetValue(therm)).enabled);
+		Assert.False(((Camera)script.GetField("cameraRedGauge").GetValue(therm)).enabled);
 	}
 
 	[Fact]

@@ -28,16 +28,16 @@ public class SmallJobsTests
 		o.AddComponent<Animation>();
 		Scene.Add(o, book);
 		Engine.Frame();
-		Scene.Field(book, "openBook").SetValue(null, true);
+		book.GetField("openBook").SetValue(null, true);
 		Engine.Frame();
 		Assert.True(Engine.Showed("animation book plays openBook"));
 		Engine.Frame();
 		Assert.False(Engine.Showed("animation"));
-		Scene.Field(book, "closeBook").SetValue(null, true);
+		book.GetField("closeBook").SetValue(null, true);
 		Engine.Frame();
 		Assert.True(Engine.Showed("animation book crossfades to closeBook"));
-		Scene.Field(book, "openBook").SetValue(null, true);
-		Scene.Field(book, "closeBook").SetValue(null, true);
+		book.GetField("openBook").SetValue(null, true);
+		book.GetField("closeBook").SetValue(null, true);
 		Engine.Frame();
 		Assert.Equal(new[] { "animation book crossfades to openBook" }, Engine.Shown);
 	}

@@ -106,10 +106,10 @@ public class ViewTests
 		Scene.Add(part, script);
 		part.transform.localPosition = new Vector3(x, 5f, z);
 		Engine.Frame();
-		Assert.True((bool)Scene.Field(typeof(camSwitchNew), flag).GetValue(null));
+		Assert.True((bool)typeof(camSwitchNew).GetField(flag).GetValue(null));
 		part.transform.localPosition = new Vector3(outX, 0f, outZ);
 		Engine.Frame();
-		Assert.False((bool)Scene.Field(typeof(camSwitchNew), flag).GetValue(null));
+		Assert.False((bool)typeof(camSwitchNew).GetField(flag).GetValue(null));
 	}
 
 	[Fact]

@@ -331,6 +331,8 @@ public class PurgeScript : MonoBehaviour {
 	/// </summary>
 	private void purgeDoneCheck()
 	{
+		// Presses at stage 9 schedule this call; once the purge ends, none may follow at stage 1.
+		CancelInvoke("purgeDoneCheck");
 		GuiNewObj jsScript 		= GuiObj.GetComponent<GuiNewObj>();
 		jsScript.purgeBool 		= false;
 		

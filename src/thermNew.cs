@@ -163,7 +163,7 @@ public class thermNew : MonoBehaviour {
 			//fault 1 analyzer message and thermometer values
 			if(tempFaultOne){		
 				if(hit.collider.gameObject.tag == "Pipe to Compressor"){objectHitter = "Suction Line";thermGoal = 5;}
-				if(hit.collider.gameObject.tag == "Pipe to Condenser"){objectHitter = "Suction Line";thermGoal = 63;}
+				if(hit.collider.gameObject.tag == "Pipe to Condenser"){objectHitter = "Pipe to Condenser";thermGoal = 63;}
 				if(hit.collider.gameObject.tag == "Pipe to Receiver"){thermGoal = 25;}
 				if(hit.collider.gameObject.tag == "Pipe to Evaporator"){objectHitter = "Liquid Line";thermGoal = -5;}
 				if(hit.collider.gameObject.tag == "Pipe to ExpansionValve"){objectHitter = "Liquid Line";thermGoal = 26;}
@@ -424,6 +424,8 @@ public class thermNew : MonoBehaviour {
 		// the zoom colliders therefore closes an open zoom view.
 		if (Input.GetMouseButtonDown(0)){
 			
+			bool wasZoomBlue = zoomBlueBool;
+			bool wasZoomRed = zoomRedBool;
 			if(zoomBlueBool){
 				zoomBlueBool = false;
 			}
@@ -577,9 +579,9 @@ public class thermNew : MonoBehaviour {
 				
 				//for pressing the gauages to zoom
 				if(hit.collider.gameObject.tag == "blueGaugeZoom"){
-					// zoomBlueBool was just cleared above, so this toggle always lands on true.
-					// Clicking the zoom collider again keeps the view open rather than closing it.
-					if(zoomBlueBool){
+					// The toggle reads the flag from before the clear above, so clicking the
+					// zoomed gauge again closes it.
+					if(wasZoomBlue){
 						zoomBlueBool = false;
 					}else{
 						zoomBlueBool = true;
@@ -591,7 +593,7 @@ public class thermNew : MonoBehaviour {
 				}
 				
 				if(hit.collider.gameObject.tag == "redGaugeZoom"){
-					if(zoomRedBool){
+					if(wasZoomRed){
 						zoomRedBool = false;
 					}else{
 						zoomRedBool = true;

@@ -85,7 +85,7 @@ public class thermNew1test : MonoBehaviour
     			}
 				if (hit.collider.gameObject.tag == "Pipe to Condenser")
 				{
-					objectHitter = "Suction Line";
+					objectHitter = "Pipe to Condenser";
 					thermGoal = 63;
 				}
 				if (hit.collider.gameObject.tag == "Pipe to Receiver")
@@ -167,6 +167,8 @@ public class thermNew1test : MonoBehaviour
     	{
     		// Any click clears both zooms first, so clicking anywhere but a zoom control closes an
     		// open gauge view.
+    		bool wasZoomBlue = zoomBlueBool;
+    		bool wasZoomRed = zoomRedBool;
     		if (zoomBlueBool) { zoomBlueBool = false; }
     		if (zoomRedBool) { zoomRedBool = false; }
 
@@ -200,15 +202,15 @@ public class thermNew1test : MonoBehaviour
 				}
 				if (hit.collider.tag == "blueGaugeZoom")
 				{
-					// A zoom flag was cleared just above, so this branch always turns zoom on and
-					// can never toggle it off.
-					if (zoomBlueBool) { zoomBlueBool = false; }
+					// The toggle reads the flag from before the clear above, so clicking the
+					// zoomed gauge again closes it.
+					if (wasZoomBlue) { zoomBlueBool = false; }
 					else { zoomBlueBool = true; }
 				}
 				else { zoomBlueBool = false; }
 				if (hit.collider.tag == "redGaugeZoom")
 				{
-					if (zoomRedBool) { zoomRedBool = false; }
+					if (wasZoomRed) { zoomRedBool = false; }
 					else { zoomRedBool = true; }
 				}
 				else { zoomRedBool = false; }

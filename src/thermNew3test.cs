@@ -122,6 +122,8 @@ public class thermNew3test : MonoBehaviour
     	if (Input.GetMouseButtonDown(0))	
     	{
     		// Both zooms close on every click, so a click elsewhere dismisses the gauge view.
+    		bool wasZoomBlue = zoomBlueBool;
+    		bool wasZoomRed = zoomRedBool;
     		if (zoomBlueBool) { zoomBlueBool = false; }
     		if (zoomRedBool) { zoomRedBool = false; }
 
@@ -155,14 +157,15 @@ public class thermNew3test : MonoBehaviour
 				}
 				if (hit.collider.tag == "blueGaugeZoom")
 				{
-					// The flag was already cleared above, so this branch always sets zoom on.
-					if (zoomBlueBool) { zoomBlueBool = false; }
+					// The toggle reads the flag from before the clear above, so clicking the
+					// zoomed gauge again closes it.
+					if (wasZoomBlue) { zoomBlueBool = false; }
 					else { zoomBlueBool = true; }
 				}
 				else { zoomBlueBool = false; }
 				if (hit.collider.tag == "redGaugeZoom")
 				{
-					if (zoomRedBool) { zoomRedBool = false; }
+					if (wasZoomRed) { zoomRedBool = false; }
 					else { zoomRedBool = true; }
 				}
 				else { zoomRedBool = false; }

@@ -157,6 +157,8 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
         {
             // Any left click first drops both zooms. A click on anything other than a zoom target
             // therefore returns to the main view.
+            bool wasZoomBlue = zoomBlueBool;
+            bool wasZoomRed = zoomRedBool;
             if (zoomBlueBool)
             {
                 zoomBlueBool = false;
@@ -206,7 +208,7 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
                 }
                 if (hit.collider.tag == "blueGaugeZoom")
                 {
-                    if (zoomBlueBool == true)
+                    if (wasZoomBlue == true)
                     {
                         zoomBlueBool = false;
                     }
@@ -224,7 +226,7 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
 
                 if (hit.collider.tag == "redGaugeZoom")
                 {
-                    if (zoomRedBool == true)
+                    if (wasZoomRed == true)
                     {
                         zoomRedBool = false;
                     }

@@ -149,6 +149,8 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
         {
             // Every left click drops both zooms first, so clicking anywhere else returns to the
             // main view.
+            bool wasZoomBlue = zoomBlueBool;
+            bool wasZoomRed = zoomRedBool;
             if (zoomBlueBool)
             {
                 zoomBlueBool = false;
@@ -198,7 +200,7 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
                 }
                 if (hit.collider.tag == "blueGaugeZoom")
                 {
-                    if (zoomBlueBool == true)
+                    if (wasZoomBlue == true)
                     {
                         zoomBlueBool = false;
                     }
@@ -216,7 +218,7 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
 
                 if (hit.collider.tag == "redGaugeZoom")
                 {
-                    if (zoomRedBool == true)
+                    if (wasZoomRed == true)
                     {
                         zoomRedBool = false;
                     }

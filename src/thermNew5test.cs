@@ -144,6 +144,8 @@ public class thermNew5test : UnityEngine.MonoBehaviour
         {
             // Both zooms are cleared on every click. There is no else branch below, so this is
             // what drops zoom when another target is hit.
+            bool wasZoomBlue = zoomBlueBool;
+            bool wasZoomRed = zoomRedBool;
             if (zoomBlueBool)
             {
                 zoomBlueBool = false;
@@ -193,7 +195,7 @@ public class thermNew5test : UnityEngine.MonoBehaviour
                 }
                 if (hit.collider.tag == "blueGaugeZoom")
                 {
-                    if (zoomBlueBool == true)
+                    if (wasZoomBlue == true)
                     {
                         zoomBlueBool = false;
                     }
@@ -207,7 +209,7 @@ public class thermNew5test : UnityEngine.MonoBehaviour
 
                 if (hit.collider.tag == "redGaugeZoom")
                 {
-                    if (zoomRedBool == true)
+                    if (wasZoomRed == true)
                     {
                         zoomRedBool = false;
                     }

@@ -142,6 +142,8 @@ public class thermNew6test : UnityEngine.MonoBehaviour
         {
             // Every click clears both zooms. With no else branches below, this alone ends the zoom
             // when another target is clicked.
+            bool wasZoomBlue = zoomBlueBool;
+            bool wasZoomRed = zoomRedBool;
             if (zoomBlueBool)
             {
                 zoomBlueBool = false;
@@ -191,7 +193,7 @@ public class thermNew6test : UnityEngine.MonoBehaviour
                 }
                 if (hit.collider.tag == "blueGaugeZoom")
                 {
-                    if (zoomBlueBool == true)
+                    if (wasZoomBlue == true)
                     {
                         zoomBlueBool = false;
                     }
@@ -205,7 +207,7 @@ public class thermNew6test : UnityEngine.MonoBehaviour
 
                 if (hit.collider.tag == "redGaugeZoom")
                 {
-                    if (zoomRedBool == true)
+                    if (wasZoomRed == true)
                     {
                         zoomRedBool = false;
                     }

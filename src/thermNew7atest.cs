@@ -95,6 +95,8 @@ public class thermNew7atest : MonoBehaviour {
 		
 		if (Input.GetMouseButtonDown(0))
 		{
+			bool wasZoomBlue = zoomBlueBool;
+			bool wasZoomRed = zoomRedBool;
 			if (zoomBlueBool == true) {
 				zoomBlueBool = false;
 			}
@@ -128,11 +130,11 @@ public class thermNew7atest : MonoBehaviour {
 					}	
 				}
 				
-				// Because zoom was already cleared above, this branch always turns zoom on; a
-				// click on the zoomed gauge closes it only via the clear above.
+				// The toggle reads the flag from before the clear above, so clicking the
+				// zoomed gauge again closes it.
 				if(aHit.collider.tag == "blueGaugeZoom" )
 				{
-					if (zoomBlueBool == true){			//is zoom true?
+					if (wasZoomBlue == true){			//is zoom true?
 						zoomBlueBool = false;    //turn off zoom
 					}else{
 						zoomBlueBool = true;    //turn on zoom
@@ -140,7 +142,7 @@ public class thermNew7atest : MonoBehaviour {
 				}
 				if(aHit.collider.tag == "redGaugeZoom" )
 				{
-					if (zoomRedBool == true){			//is zoom true?
+					if (wasZoomRed == true){			//is zoom true?
 						zoomRedBool = false;    //turn off zoom
 					}else{
 						zoomRedBool = true;    //turn on zoom

@@ -97,6 +97,8 @@ public class thermNew7btest : MonoBehaviour {
 		
 		if (Input.GetMouseButtonDown(0))
 		{
+			bool wasZoomBlue = zoomBlueBool;
+			bool wasZoomRed = zoomRedBool;
 			if (zoomBlueBool == true) {
 				zoomBlueBool = false;
 			}
@@ -130,10 +132,11 @@ public class thermNew7btest : MonoBehaviour {
 					}	
 				}
 				
-				// Zoom was already cleared above, so this branch always turns zoom on.
+				// The toggle reads the flag from before the clear above, so clicking the
+				// zoomed gauge again closes it.
 				if(aHit.collider.tag == "blueGaugeZoom" )
 				{
-					if (zoomBlueBool == true){			//is zoom true?
+					if (wasZoomBlue == true){			//is zoom true?
 						zoomBlueBool = false;    //turn off zoom
 					}else{
 						zoomBlueBool = true;    //turn on zoom
@@ -141,7 +144,7 @@ public class thermNew7btest : MonoBehaviour {
 				}
 				if(aHit.collider.tag == "redGaugeZoom" )
 				{
-					if (zoomRedBool == true){			//is zoom true?
+					if (wasZoomRed == true){			//is zoom true?
 						zoomRedBool = false;    //turn off zoom
 					}else{
 						zoomRedBool = true;    //turn on zoom

@@ -96,6 +96,8 @@ public class thermNewNoFault : MonoBehaviour {
 		
 		if (Input.GetMouseButtonDown(0))
 		{
+			bool wasZoomBlue = zoomBlueBool;
+			bool wasZoomRed = zoomRedBool;
 			if (zoomBlueBool == true) {
 				zoomBlueBool = false;
 			}
@@ -129,10 +131,11 @@ public class thermNewNoFault : MonoBehaviour {
 					}	
 				}
 				
-				// Zoom was already cleared above, so this branch always turns zoom on.
+				// The toggle reads the flag from before the clear above, so clicking the
+				// zoomed gauge again closes it.
 				if(aHit.collider.tag == "blueGaugeZoom" )
 				{
-					if (zoomBlueBool == true){			//is zoom true?
+					if (wasZoomBlue == true){			//is zoom true?
 						zoomBlueBool = false;    //turn off zoom
 					}else{
 						zoomBlueBool = true;    //turn on zoom
@@ -140,7 +143,7 @@ public class thermNewNoFault : MonoBehaviour {
 				}
 				if(aHit.collider.tag == "redGaugeZoom" )
 				{
-					if (zoomRedBool == true){			//is zoom true?
+					if (wasZoomRed == true){			//is zoom true?
 						zoomRedBool = false;    //turn off zoom
 					}else{
 						zoomRedBool = true;    //turn on zoom

@@ -156,6 +156,11 @@ namespace UnityEngine
 			Engine.invokes.Add(new Engine.Invocation(this, methodName, Time.time + time, repeatRate));
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			Engine.invokes.RemoveAll(i => i.target == this && i.method == methodName);
+		}
+
 		public bool IsInvoking(string methodName)
 		{
 			return Engine.invokes.Exists(i => i.target == this && i.method == methodName);

@@ -73,10 +73,13 @@ public class ExerciseTests
 		MainScene s = Purging();
 		foreach (string tag in PurgePath) s.Click(tag);
 		s.Click("blueOn");
+		s.Click("redOn");
 		Assert.True(s.purge.purgeState);
 		Engine.Wait(0.5f);
 		Assert.False(s.purge.purgeState);
 		Assert.True(s.recovery.purgeDoneBool);
+		Engine.Wait(0.5f);
+		Assert.True(s.therm.rednobBool && s.therm.bluenobGoalBool);
 	}
 
 	[Fact]

@@ -25,6 +25,8 @@ public class MainSceneTests
 		Assert.True(Engine.Showed("label (90, 375, 200, 200) 19.9c"));
 		Engine.Frames(200);
 		Assert.InRange(thermNew.thermCount, 4.9f, 5.1f);
+		s.Click("Pipe to Condenser");
+		Assert.True(Engine.Showed("label (30, 425, 600, 40) Pipe to Condenser"));
 	}
 
 	[Theory]
@@ -88,6 +90,9 @@ public class MainSceneTests
 		Assert.True(s.therm.cameraBlueGauge.enabled);
 		Assert.False(s.therm.cameraRedGauge.enabled);
 		s.Click("Pipe to Receiver");
+		Assert.False(s.therm.cameraBlueGauge.enabled);
+		s.Click("blueGaugeZoom");
+		s.Click("blueGaugeZoom");
 		Assert.False(s.therm.cameraBlueGauge.enabled);
 	}
 

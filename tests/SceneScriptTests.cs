@@ -25,6 +25,7 @@ public class SceneScriptTests
 		Scene.Part("Pipe to Receiver", 100, 300, 8);
 		Scene.Part("redOn", 200, 300, 9);
 		Scene.Part("redGaugeZoom", 300, 300, 9);
+		Scene.Part("Pipe to Condenser", 400, 300, 8);
 		Engine.Frame();
 		script.GetField("tempBool").SetValue(null, true);
 		script.GetField("thermCount").SetValue(null, 20f);
@@ -39,6 +40,11 @@ public class SceneScriptTests
 		Assert.True(((Camera)script.GetField("cameraRedGauge").GetValue(therm)).enabled);
 		Engine.Click(100, 300);
 		Assert.False(((Camera)script.GetField("cameraRedGauge").GetValue(therm)).enabled);
+		Engine.Click(300, 300);
+		Engine.Click(300, 300);
+		Assert.False(((Camera)script.GetField("cameraRedGauge").GetValue(therm)).enabled);
+		Engine.Click(400, 300);
+		Assert.True(Engine.Showed("label (30, 425, 600, 40) Pipe to Condenser"));
 	}
 
 	[Fact]

@@ -38,7 +38,7 @@ public class AnimateWrench1 : MonoBehaviour {
 		RaycastHit mouseHit;
 		// Only colliders on myWrenchLayerMask within 1000 units are hit, and only on the frame the
 		// left button goes down.
-		if (Input.GetMouseButtonDown(0) && Physics.Raycast(myMouseRay, out mouseHit, 1000f, (int)myWrenchLayerMask)) {
+		if (Input.GetMouseButtonDown(0) && Physics.Raycast(myMouseRay, out mouseHit, 1000f, myWrenchLayerMask)) {
 			if(mouseHit.collider.gameObject.tag == "openArrow1")
 			{
 				openW = true;

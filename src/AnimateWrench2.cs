@@ -34,7 +34,7 @@ public class AnimateWrench2 : MonoBehaviour {
 	void Update () {
 		Ray myMouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 		RaycastHit mouseHit;
-		if (Input.GetMouseButtonDown(0) && Physics.Raycast(myMouseRay, out mouseHit, 1000f, (int)myWrenchLayerMask)) {
+		if (Input.GetMouseButtonDown(0) && Physics.Raycast(myMouseRay, out mouseHit, 1000f, myWrenchLayerMask)) {
 			if(mouseHit.collider.gameObject.tag == "openArrow2")
 			{
 

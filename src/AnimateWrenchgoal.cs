@@ -27,7 +27,7 @@ public class AnimateWrenchgoal : MonoBehaviour {
 	void Update () {
 		Ray myMouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 		RaycastHit mouseHit;
-		if (Input.GetMouseButtonDown(0) && Physics.Raycast(myMouseRay, out mouseHit, 1000f, (int)myWrenchLayerMask)) {
+		if (Input.GetMouseButtonDown(0) && Physics.Raycast(myMouseRay, out mouseHit, 1000f, myWrenchLayerMask)) {
 			// Uses its own tags, so clicks on the other wrenches' arrows are ignored even if they
 			// share the layer.
 			if(mouseHit.collider.gameObject.tag == "openArrowgoal")

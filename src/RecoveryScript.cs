@@ -280,13 +280,12 @@ public class RecoveryScript : MonoBehaviour {
 	{
 		if (recovState) {
 			Scales script = GetComponent<Scales>();
-			float a = script.gasWeight;
 			// The bottle low-side knob is a valid action at stage 6 and again at stage 12; at
 			// stage 12 it only counts once the weight is within 0.5 of the target.
 			if (recovStage == 6) {
 				recovStage = 7;
 			}
-				else if (recovStage == 12 && a > script.targetWeight - 0.5f)
+				else if (recovStage == 12 && script.gasWeight > script.targetWeight - 0.5f)
 			{
 				// The stage advances only when turnOnLight runs 1.5 seconds later, so a press in
 				// between is judged against the old stage.
@@ -355,8 +354,6 @@ public class RecoveryScript : MonoBehaviour {
 	public void RecovSwitchPressed()
 	{
 		if (recovState) {
-			Scales script = GetComponent<Scales>();
-			float a = script.gasWeight;
 			if (recovStage == 11) {
 				recovNoise();
 				recLightObj.SetActive (false);
@@ -418,15 +415,14 @@ public class RecoveryScript : MonoBehaviour {
 	}
 	public void rednobPressed()
 	{
-		// The weight is read before the recovState check, so GetComponent runs even when the
+		// Scales is looked up before the recovState check, so GetComponent runs even when the
 		// exercise is inactive.
 		Scales script = GetComponent<Scales>();
-		float a = script.gasWeight;
 		if (recovState) {
 			if (recovStage == 7) {
 				recovStage = 8;
 			}
-				else if (recovStage == 10 && a > script.targetWeight - 0.5f)
+				else if (recovStage == 10 && script.gasWeight > script.targetWeight - 0.5f)
 			{
 				Invoke("turnOnLight", 1.5f);
 			}

@@ -1,11 +1,13 @@
+using UnityEngine;
+
 /// <summary>
 /// Thermometer probe and gauge-set controller. It is driven by left clicks and updated once per
 /// frame.
 /// </summary>
-public class thermNew4atest : UnityEngine.MonoBehaviour
+public class thermNew4atest : MonoBehaviour
 {
 
-    public UnityEngine.Texture aTexture;
+    public Texture aTexture;
     /// <summary>
     /// This is static, so every instance and scene that uses this class shares one reading. It
     /// starts at 20.2 and is only reset when the domain reloads.
@@ -16,21 +18,21 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
     /// it.
     /// </summary>
     public float thermGoal = 20f;
-    public UnityEngine.GUISkin customSkin;
-    public UnityEngine.GUISkin customSkin1;
-    public UnityEngine.GUISkin customSkin2;
+    public GUISkin customSkin;
+    public GUISkin customSkin1;
+    public GUISkin customSkin2;
     public string thermCountPrint;
     public string objectHitter;
-    public UnityEngine.LayerMask myThermLayerMask;
-    public UnityEngine.LayerMask myGaugeLayerMask;
+    public LayerMask myThermLayerMask;
+    public LayerMask myGaugeLayerMask;
     /// <summary>
     /// The temperature label is only drawn while this is true. Start clears it, so other code must
     /// set it to show the readout.
     /// </summary>
     public static bool tempBool;
 
-    public UnityEngine.Camera cameraBlueGauge;
-    public UnityEngine.Camera cameraRedGauge;
+    public Camera cameraBlueGauge;
+    public Camera cameraRedGauge;
     public static bool zoomBlueBool;
     public static bool zoomRedBool;
 
@@ -56,12 +58,12 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
     /// </summary>
     void Awake()
     {
-        this.jsScript1 = this.GetComponent<rednob>();
-        this.jsScript2 = this.GetComponent<bluenob>();
-        this.jsScript3 = this.GetComponent<redhand>();
-        this.jsScript4 = this.GetComponent<bluehand>();
-        this.jsScript5 = this.GetComponent<RecoveryUnitRed>();
-        this.jsScript6 = this.GetComponent<RecoveryUnitBlue>();
+        jsScript1 = GetComponent<rednob>();
+        jsScript2 = GetComponent<bluenob>();
+        jsScript3 = GetComponent<redhand>();
+        jsScript4 = GetComponent<bluehand>();
+        jsScript5 = GetComponent<RecoveryUnitRed>();
+        jsScript6 = GetComponent<RecoveryUnitBlue>();
     }
 
     /// <summary>
@@ -72,8 +74,8 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
     {
         zoomRedBool = false;
         zoomBlueBool = false;
-        this.cameraBlueGauge.enabled = false;
-        this.cameraRedGauge.enabled = false;
+        cameraBlueGauge.enabled = false;
+        cameraRedGauge.enabled = false;
         redOnBool = false;
         blueOnBool = false;
         tempBool = false;
@@ -88,12 +90,12 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
 
         // The same mouse ray is used for both the thermometer layer and the gauge layer. One click
         // can therefore hit one object in each.
-        UnityEngine.Ray MyRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
-        UnityEngine.RaycastHit hit;
+        Ray MyRay = Camera.main.ScreenPointToRay(Input.mousePosition);
+        RaycastHit hit;
 
-        if (UnityEngine.Input.GetMouseButtonDown(0) && UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myThermLayerMask))
+        if (Input.GetMouseButtonDown(0) && Physics.Raycast(MyRay, out hit, 10000f, myThermLayerMask))
         {
-            UnityEngine.Debug.Log("You hit: " + hit.collider.gameObject);
+            Debug.Log("You hit: " + hit.collider.gameObject);
             // The tag is shown as the probe label. Some pipe tags are replaced below with a
             // friendlier line name.
             objectHitter = hit.collider.gameObject.tag;
@@ -153,7 +155,7 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
             }
         }
 
-        if (UnityEngine.Input.GetMouseButtonDown(0))
+        if (Input.GetMouseButtonDown(0))
         {
             // Any left click first drops both zooms. A click on anything other than a zoom target
             // therefore returns to the main view.
@@ -169,18 +171,18 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
             }
 
 
-            if (UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myGaugeLayerMask))
+            if (Physics.Raycast(MyRay, out hit, 10000f, myGaugeLayerMask))
             {
-                UnityEngine.Debug.Log("Gauge: " + hit.collider.gameObject);
+                Debug.Log("Gauge: " + hit.collider.gameObject);
                 // Each press of a set's switch flips it. The linked hose and recovery-unit flags
                 // follow in the same frame's block further down.
                 if (hit.collider.tag == "redOn")
                 {
-                    UnityEngine.Debug.Log("you pressed redon");
+                    Debug.Log("you pressed redon");
                     if (redOnBool == true)
                     {
                         redOnBool = false;
-                        UnityEngine.Debug.Log("you pressed redon it's off");
+                        Debug.Log("you pressed redon it's off");
 
                     }
                     else
@@ -188,22 +190,22 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
 
                         redOnBool = true;
 
-                        UnityEngine.Debug.Log("you pressed redon it's on");
+                        Debug.Log("you pressed redon it's on");
                     }
                 }
                 if (hit.collider.tag == "blueOn")
                 {
-                    UnityEngine.Debug.Log("you pressed blueon");
+                    Debug.Log("you pressed blueon");
 
                     if (blueOnBool == true)
                     {
                         blueOnBool = false;
-                        UnityEngine.Debug.Log("you pressed blueon it's off");
+                        Debug.Log("you pressed blueon it's off");
                     }
                     else
                     {
                         blueOnBool = true;
-                        UnityEngine.Debug.Log("you pressed blueon it's on");
+                        Debug.Log("you pressed blueon it's on");
                     }
                 }
                 if (hit.collider.tag == "blueGaugeZoom")
@@ -262,7 +264,7 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
         }
 
         // The value is formatted to one decimal place for the label, so 20.15 shows as 20.2.
-        this.thermCountPrint = thermCount.ToString("F1");
+        thermCountPrint = thermCount.ToString("F1");
 
         // While the red set is off, the red hand, wrench and recovery unit flags are forced off
         // every frame. Other scripts cannot keep them on.
@@ -311,23 +313,23 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
         // up enabled.
         if (zoomBlueBool == true)
         {
-            this.cameraBlueGauge.enabled = true;
+            cameraBlueGauge.enabled = true;
             zoomRedBool = false;
         }
         else
         {
-            this.cameraBlueGauge.enabled = false;
+            cameraBlueGauge.enabled = false;
         }
 
 
         if (zoomRedBool == true)
         {
-            this.cameraRedGauge.enabled = true;
+            cameraRedGauge.enabled = true;
             zoomBlueBool = false;
         }
         else
         {
-            this.cameraRedGauge.enabled = false;
+            cameraRedGauge.enabled = false;
         }
 
 
@@ -343,18 +345,18 @@ public class thermNew4atest : UnityEngine.MonoBehaviour
     /// </summary>
     void OnGUI()
     {
-        UnityEngine.GUI.skin = this.customSkin2;
+        GUI.skin = customSkin2;
 
         if (tempBool == true)
         {
-            UnityEngine.GUI.Label(new UnityEngine.Rect(-43f, 330f, 400f, 400f), this.aTexture);
+            GUI.Label(new Rect(-43f, 330f, 400f, 400f), aTexture);
 
-            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
-            UnityEngine.GUI.skin = this.customSkin1;
-            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+            GUI.Label(new Rect(30f, 425, 600f, 40f), string.Empty + objectHitter);
+            GUI.skin = customSkin1;
+            GUI.Label(new Rect(30f, 425, 600f, 40f), string.Empty + objectHitter);
 
-            UnityEngine.GUI.skin = this.customSkin;
-            UnityEngine.GUI.Label(new UnityEngine.Rect(90, 375f, 200, 200), this.thermCountPrint + "c");
+            GUI.skin = customSkin;
+            GUI.Label(new Rect(90, 375f, 200, 200), thermCountPrint + "c");
         }
 
 

@@ -1,31 +1,33 @@
+using UnityEngine;
+
 /// <summary>
 /// Same probe and gauge controller as the 4a variant. Only the pipe and air target temperatures
 /// differ.
 /// </summary>
-public class thermNew4btest : UnityEngine.MonoBehaviour
+public class thermNew4btest : MonoBehaviour
 {
 
-    public UnityEngine.Texture aTexture;
+    public Texture aTexture;
     /// <summary>
     /// This is static and shared across all instances. It starts at 20.2 and persists between scene
     /// loads.
     /// </summary>
     public static float thermCount = 20.2f;
     public float thermGoal = 20f;
-    public UnityEngine.GUISkin customSkin;
-    public UnityEngine.GUISkin customSkin1;
-    public UnityEngine.GUISkin customSkin2;
+    public GUISkin customSkin;
+    public GUISkin customSkin1;
+    public GUISkin customSkin2;
     public string thermCountPrint;
     public string objectHitter;
-    public UnityEngine.LayerMask myThermLayerMask;
-    public UnityEngine.LayerMask myGaugeLayerMask;
+    public LayerMask myThermLayerMask;
+    public LayerMask myGaugeLayerMask;
     /// <summary>
     /// The readout is only drawn while this is true. Start clears it, so other code must set it.
     /// </summary>
     public static bool tempBool;
 
-    public UnityEngine.Camera cameraBlueGauge;
-    public UnityEngine.Camera cameraRedGauge;
+    public Camera cameraBlueGauge;
+    public Camera cameraRedGauge;
     public static bool zoomBlueBool;
     public static bool zoomRedBool;
 
@@ -47,12 +49,12 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
     /// </summary>
     void Awake()
     {
-        this.jsScript1 = this.GetComponent<rednob>();
-        this.jsScript2 = this.GetComponent<bluenob>();
-        this.jsScript3 = this.GetComponent<redhand>();
-        this.jsScript4 = this.GetComponent<bluehand>();
-        this.jsScript5 = this.GetComponent<RecoveryUnitRed>();
-        this.jsScript6 = this.GetComponent<RecoveryUnitBlue>();
+        jsScript1 = GetComponent<rednob>();
+        jsScript2 = GetComponent<bluenob>();
+        jsScript3 = GetComponent<redhand>();
+        jsScript4 = GetComponent<bluehand>();
+        jsScript5 = GetComponent<RecoveryUnitRed>();
+        jsScript6 = GetComponent<RecoveryUnitBlue>();
     }
 
     /// <summary>
@@ -63,8 +65,8 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
     {
         zoomRedBool = false;
         zoomBlueBool = false;
-        this.cameraBlueGauge.enabled = false;
-        this.cameraRedGauge.enabled = false;
+        cameraBlueGauge.enabled = false;
+        cameraRedGauge.enabled = false;
         redOnBool = false;
         blueOnBool = false;
         tempBool = false;
@@ -79,12 +81,12 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
 
         // One mouse ray serves both the thermometer mask and the gauge mask, so one click can hit
         // both.
-        UnityEngine.Ray MyRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
-        UnityEngine.RaycastHit hit;
+        Ray MyRay = Camera.main.ScreenPointToRay(Input.mousePosition);
+        RaycastHit hit;
 
-        if (UnityEngine.Input.GetMouseButtonDown(0) && UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myThermLayerMask))
+        if (Input.GetMouseButtonDown(0) && Physics.Raycast(MyRay, out hit, 10000f, myThermLayerMask))
         {
-            UnityEngine.Debug.Log("You hit: " + hit.collider.gameObject);
+            Debug.Log("You hit: " + hit.collider.gameObject);
             // The tag becomes the probe label unless a pipe check below renames it.
             objectHitter = hit.collider.gameObject.tag;
 
@@ -145,7 +147,7 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
             }
         }
 
-        if (UnityEngine.Input.GetMouseButtonDown(0))
+        if (Input.GetMouseButtonDown(0))
         {
             // Every left click drops both zooms first, so clicking anywhere else returns to the
             // main view.
@@ -161,18 +163,18 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
             }
 
 
-            if (UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myGaugeLayerMask))
+            if (Physics.Raycast(MyRay, out hit, 10000f, myGaugeLayerMask))
             {
-                UnityEngine.Debug.Log("Gauge: " + hit.collider.gameObject);
+                Debug.Log("Gauge: " + hit.collider.gameObject);
                 // Each press toggles that set's state. The hose and recovery-unit flags follow it
                 // later in this frame.
                 if (hit.collider.tag == "redOn")
                 {
-                    UnityEngine.Debug.Log("you pressed redon");
+                    Debug.Log("you pressed redon");
                     if (redOnBool == true)
                     {
                         redOnBool = false;
-                        UnityEngine.Debug.Log("you pressed redon it's off");
+                        Debug.Log("you pressed redon it's off");
 
                     }
                     else
@@ -180,22 +182,22 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
 
                         redOnBool = true;
 
-                        UnityEngine.Debug.Log("you pressed redon it's on");
+                        Debug.Log("you pressed redon it's on");
                     }
                 }
                 if (hit.collider.tag == "blueOn")
                 {
-                    UnityEngine.Debug.Log("you pressed blueon");
+                    Debug.Log("you pressed blueon");
 
                     if (blueOnBool == true)
                     {
                         blueOnBool = false;
-                        UnityEngine.Debug.Log("you pressed blueon it's off");
+                        Debug.Log("you pressed blueon it's off");
                     }
                     else
                     {
                         blueOnBool = true;
-                        UnityEngine.Debug.Log("you pressed blueon it's on");
+                        Debug.Log("you pressed blueon it's on");
                     }
                 }
                 if (hit.collider.tag == "blueGaugeZoom")
@@ -253,7 +255,7 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
             thermCount = thermCount - 0.1f;
         }
 
-        this.thermCountPrint = thermCount.ToString("F1");
+        thermCountPrint = thermCount.ToString("F1");
 
         // While the red set is off, the connection flags are forced off every frame, overriding
         // other scripts.
@@ -301,23 +303,23 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
         // Blue wins if both zooms are set: the red flag is cleared before its own check runs.
         if (zoomBlueBool == true)
         {
-            this.cameraBlueGauge.enabled = true;
+            cameraBlueGauge.enabled = true;
             zoomRedBool = false;
         }
         else
         {
-            this.cameraBlueGauge.enabled = false;
+            cameraBlueGauge.enabled = false;
         }
 
 
         if (zoomRedBool == true)
         {
-            this.cameraRedGauge.enabled = true;
+            cameraRedGauge.enabled = true;
             zoomBlueBool = false;
         }
         else
         {
-            this.cameraRedGauge.enabled = false;
+            cameraRedGauge.enabled = false;
         }
 
 
@@ -333,18 +335,18 @@ public class thermNew4btest : UnityEngine.MonoBehaviour
     /// </summary>
     void OnGUI()
     {
-        UnityEngine.GUI.skin = this.customSkin2;
+        GUI.skin = customSkin2;
 
         if (tempBool == true)
         {
-            UnityEngine.GUI.Label(new UnityEngine.Rect(-43f, 330f, 400f, 400f), this.aTexture);
+            GUI.Label(new Rect(-43f, 330f, 400f, 400f), aTexture);
 
-            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
-            UnityEngine.GUI.skin = this.customSkin1;
-            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+            GUI.Label(new Rect(30f, 425, 600f, 40f), string.Empty + objectHitter);
+            GUI.skin = customSkin1;
+            GUI.Label(new Rect(30f, 425, 600f, 40f), string.Empty + objectHitter);
 
-            UnityEngine.GUI.skin = this.customSkin;
-            UnityEngine.GUI.Label(new UnityEngine.Rect(90, 375f, 200, 200), this.thermCountPrint + "c");
+            GUI.skin = customSkin;
+            GUI.Label(new Rect(90, 375f, 200, 200), thermCountPrint + "c");
         }
 
 

@@ -1,30 +1,32 @@
+using UnityEngine;
+
 /// <summary>
 /// Probe and gauge controller variant that drives redhand5 instead of redhand on the red side.
 /// </summary>
-public class thermNew5test : UnityEngine.MonoBehaviour
+public class thermNew5test : MonoBehaviour
 {
 
-    public UnityEngine.Texture aTexture;
+    public Texture aTexture;
     /// <summary>
     /// This is static and shared by every instance. It starts at 20.2 and persists between scene
     /// loads.
     /// </summary>
     public static float thermCount = 20.2f;
     public float thermGoal = 20f;
-    public UnityEngine.GUISkin customSkin;
-    public UnityEngine.GUISkin customSkin1;
-    public UnityEngine.GUISkin customSkin2;
+    public GUISkin customSkin;
+    public GUISkin customSkin1;
+    public GUISkin customSkin2;
     public string thermCountPrint;
     public string objectHitter;
-    public UnityEngine.LayerMask myThermLayerMask;
-    public UnityEngine.LayerMask myGaugeLayerMask;
+    public LayerMask myThermLayerMask;
+    public LayerMask myGaugeLayerMask;
     /// <summary>
     /// The readout is only drawn while this is true, and Start clears it.
     /// </summary>
     public static bool tempBool;
 
-    public UnityEngine.Camera cameraBlueGauge;
-    public UnityEngine.Camera cameraRedGauge;
+    public Camera cameraBlueGauge;
+    public Camera cameraRedGauge;
     public static bool zoomBlueBool;
     public static bool zoomRedBool;
 
@@ -46,12 +48,12 @@ public class thermNew5test : UnityEngine.MonoBehaviour
     /// </summary>
     void Awake()
     {
-        this.jsScript1 = this.GetComponent<rednob>();
-        this.jsScript2 = this.GetComponent<bluenob>();
-        this.jsScript3 = this.GetComponent<redhand5>();
-        this.jsScript4 = this.GetComponent<bluehand>();
-        this.jsScript5 = this.GetComponent<RecoveryUnitRed>();
-        this.jsScript6 = this.GetComponent<RecoveryUnitBlue>();
+        jsScript1 = GetComponent<rednob>();
+        jsScript2 = GetComponent<bluenob>();
+        jsScript3 = GetComponent<redhand5>();
+        jsScript4 = GetComponent<bluehand>();
+        jsScript5 = GetComponent<RecoveryUnitRed>();
+        jsScript6 = GetComponent<RecoveryUnitBlue>();
     }
 
     /// <summary>
@@ -62,8 +64,8 @@ public class thermNew5test : UnityEngine.MonoBehaviour
     {
         zoomRedBool = false;
         zoomBlueBool = false;
-        this.cameraBlueGauge.enabled = false;
-        this.cameraRedGauge.enabled = false;
+        cameraBlueGauge.enabled = false;
+        cameraRedGauge.enabled = false;
         redOnBool = false;
         blueOnBool = false;
         tempBool = false;
@@ -77,12 +79,12 @@ public class thermNew5test : UnityEngine.MonoBehaviour
 
 
         // One ray is tested against both the thermometer mask and the gauge mask.
-        UnityEngine.Ray MyRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
-        UnityEngine.RaycastHit hit;
+        Ray MyRay = Camera.main.ScreenPointToRay(Input.mousePosition);
+        RaycastHit hit;
 
-        if (UnityEngine.Input.GetMouseButtonDown(0) && UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myThermLayerMask))
+        if (Input.GetMouseButtonDown(0) && Physics.Raycast(MyRay, out hit, 10000f, myThermLayerMask))
         {
-            UnityEngine.Debug.Log("You hit: " + hit.collider.gameObject);
+            Debug.Log("You hit: " + hit.collider.gameObject);
             objectHitter = hit.collider.gameObject.tag;
 
 
@@ -140,7 +142,7 @@ public class thermNew5test : UnityEngine.MonoBehaviour
             }
         }
 
-        if (UnityEngine.Input.GetMouseButtonDown(0))
+        if (Input.GetMouseButtonDown(0))
         {
             // Both zooms are cleared on every click. There is no else branch below, so this is
             // what drops zoom when another target is hit.
@@ -156,18 +158,18 @@ public class thermNew5test : UnityEngine.MonoBehaviour
             }
 
 
-            if (UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myGaugeLayerMask))
+            if (Physics.Raycast(MyRay, out hit, 10000f, myGaugeLayerMask))
             {
-                UnityEngine.Debug.Log("Gauge: " + hit.collider.gameObject);
+                Debug.Log("Gauge: " + hit.collider.gameObject);
                 // Each press toggles the set. The dependent flags are updated later in this same
                 // Update.
                 if (hit.collider.tag == "redOn")
                 {
-                    UnityEngine.Debug.Log("you pressed redon");
+                    Debug.Log("you pressed redon");
                     if (redOnBool == true)
                     {
                         redOnBool = false;
-                        UnityEngine.Debug.Log("you pressed redon it's off");
+                        Debug.Log("you pressed redon it's off");
 
                     }
                     else
@@ -175,22 +177,22 @@ public class thermNew5test : UnityEngine.MonoBehaviour
 
                         redOnBool = true;
 
-                        UnityEngine.Debug.Log("you pressed redon it's on");
+                        Debug.Log("you pressed redon it's on");
                     }
                 }
                 if (hit.collider.tag == "blueOn")
                 {
-                    UnityEngine.Debug.Log("you pressed blueon");
+                    Debug.Log("you pressed blueon");
 
                     if (blueOnBool == true)
                     {
                         blueOnBool = false;
-                        UnityEngine.Debug.Log("you pressed blueon it's off");
+                        Debug.Log("you pressed blueon it's off");
                     }
                     else
                     {
                         blueOnBool = true;
-                        UnityEngine.Debug.Log("you pressed blueon it's on");
+                        Debug.Log("you pressed blueon it's on");
                     }
                 }
                 if (hit.collider.tag == "blueGaugeZoom")
@@ -240,7 +242,7 @@ public class thermNew5test : UnityEngine.MonoBehaviour
             thermCount = thermCount - 0.1f;
         }
 
-        this.thermCountPrint = thermCount.ToString("F1");
+        thermCountPrint = thermCount.ToString("F1");
 
         // While the red set is off, the redhand5, wrench and recovery flags are forced off every
         // frame.
@@ -288,23 +290,23 @@ public class thermNew5test : UnityEngine.MonoBehaviour
         // Blue takes precedence: the red flag is cleared before red is checked.
         if (zoomBlueBool == true)
         {
-            this.cameraBlueGauge.enabled = true;
+            cameraBlueGauge.enabled = true;
             zoomRedBool = false;
         }
         else
         {
-            this.cameraBlueGauge.enabled = false;
+            cameraBlueGauge.enabled = false;
         }
 
 
         if (zoomRedBool == true)
         {
-            this.cameraRedGauge.enabled = true;
+            cameraRedGauge.enabled = true;
             zoomBlueBool = false;
         }
         else
         {
-            this.cameraRedGauge.enabled = false;
+            cameraRedGauge.enabled = false;
         }
 
 
@@ -319,18 +321,18 @@ public class thermNew5test : UnityEngine.MonoBehaviour
     /// </summary>
     void OnGUI()
     {
-        UnityEngine.GUI.skin = this.customSkin2;
+        GUI.skin = customSkin2;
 
         if (tempBool == true)
         {
-            UnityEngine.GUI.Label(new UnityEngine.Rect(-43f, 330f, 400f, 400f), this.aTexture);
+            GUI.Label(new Rect(-43f, 330f, 400f, 400f), aTexture);
 
-            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
-            UnityEngine.GUI.skin = this.customSkin1;
-            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+            GUI.Label(new Rect(30f, 425, 600f, 40f), string.Empty + objectHitter);
+            GUI.skin = customSkin1;
+            GUI.Label(new Rect(30f, 425, 600f, 40f), string.Empty + objectHitter);
 
-            UnityEngine.GUI.skin = this.customSkin;
-            UnityEngine.GUI.Label(new UnityEngine.Rect(90, 375f, 200, 200), this.thermCountPrint + "c");
+            GUI.skin = customSkin;
+            GUI.Label(new Rect(90, 375f, 200, 200), thermCountPrint + "c");
         }
 
 

@@ -1,29 +1,31 @@
+using UnityEngine;
+
 /// <summary>
 /// Probe and gauge controller variant that uses redhand7 and bluehand7 for the hose hands.
 /// </summary>
-public class thermNew6test : UnityEngine.MonoBehaviour
+public class thermNew6test : MonoBehaviour
 {
 
-    public UnityEngine.Texture aTexture;
+    public Texture aTexture;
     /// <summary>
     /// This is static and shared by all instances, starting at 20.2. It is not reset by Start.
     /// </summary>
     public static float thermCount = 20.2f;
     public float thermGoal = 20f;
-    public UnityEngine.GUISkin customSkin;
-    public UnityEngine.GUISkin customSkin1;
-    public UnityEngine.GUISkin customSkin2;
+    public GUISkin customSkin;
+    public GUISkin customSkin1;
+    public GUISkin customSkin2;
     public string thermCountPrint;
     public string objectHitter;
-    public UnityEngine.LayerMask myThermLayerMask;
-    public UnityEngine.LayerMask myGaugeLayerMask;
+    public LayerMask myThermLayerMask;
+    public LayerMask myGaugeLayerMask;
     /// <summary>
     /// The readout is drawn only while this is true, and Start clears it.
     /// </summary>
     public static bool tempBool;
 
-    public UnityEngine.Camera cameraBlueGauge;
-    public UnityEngine.Camera cameraRedGauge;
+    public Camera cameraBlueGauge;
+    public Camera cameraRedGauge;
     public static bool zoomBlueBool;
     public static bool zoomRedBool;
 
@@ -45,12 +47,12 @@ public class thermNew6test : UnityEngine.MonoBehaviour
     /// </summary>
     void Awake()
     {
-        this.jsScript1 = this.GetComponent<rednob>();
-        this.jsScript2 = this.GetComponent<bluenob>();
-        this.jsScript3 = this.GetComponent<redhand7>();
-        this.jsScript4 = this.GetComponent<bluehand7>();
-        this.jsScript5 = this.GetComponent<RecoveryUnitRed>();
-        this.jsScript6 = this.GetComponent<RecoveryUnitBlue>();
+        jsScript1 = GetComponent<rednob>();
+        jsScript2 = GetComponent<bluenob>();
+        jsScript3 = GetComponent<redhand7>();
+        jsScript4 = GetComponent<bluehand7>();
+        jsScript5 = GetComponent<RecoveryUnitRed>();
+        jsScript6 = GetComponent<RecoveryUnitBlue>();
     }
 
     /// <summary>
@@ -60,8 +62,8 @@ public class thermNew6test : UnityEngine.MonoBehaviour
     {
         zoomRedBool = false;
         zoomBlueBool = false;
-        this.cameraBlueGauge.enabled = false;
-        this.cameraRedGauge.enabled = false;
+        cameraBlueGauge.enabled = false;
+        cameraRedGauge.enabled = false;
         redOnBool = false;
         blueOnBool = false;
         tempBool = false;
@@ -75,12 +77,12 @@ public class thermNew6test : UnityEngine.MonoBehaviour
 
 
         // One ray serves both the thermometer mask and the gauge mask.
-        UnityEngine.Ray MyRay = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
-        UnityEngine.RaycastHit hit;
+        Ray MyRay = Camera.main.ScreenPointToRay(Input.mousePosition);
+        RaycastHit hit;
 
-        if (UnityEngine.Input.GetMouseButtonDown(0) && UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myThermLayerMask))
+        if (Input.GetMouseButtonDown(0) && Physics.Raycast(MyRay, out hit, 10000f, myThermLayerMask))
         {
-            UnityEngine.Debug.Log("You hit: " + hit.collider.gameObject);
+            Debug.Log("You hit: " + hit.collider.gameObject);
             objectHitter = hit.collider.gameObject.tag;
 
 
@@ -138,7 +140,7 @@ public class thermNew6test : UnityEngine.MonoBehaviour
             }
         }
 
-        if (UnityEngine.Input.GetMouseButtonDown(0))
+        if (Input.GetMouseButtonDown(0))
         {
             // Every click clears both zooms. With no else branches below, this alone ends the zoom
             // when another target is clicked.
@@ -154,18 +156,18 @@ public class thermNew6test : UnityEngine.MonoBehaviour
             }
 
 
-            if (UnityEngine.Physics.Raycast(MyRay, out hit, 10000f, this.myGaugeLayerMask))
+            if (Physics.Raycast(MyRay, out hit, 10000f, myGaugeLayerMask))
             {
-                UnityEngine.Debug.Log("Gauge: " + hit.collider.gameObject);
+                Debug.Log("Gauge: " + hit.collider.gameObject);
                 // Each press toggles the set's state. The dependent flags follow later in this
                 // frame.
                 if (hit.collider.tag == "redOn")
                 {
-                    UnityEngine.Debug.Log("you pressed redon");
+                    Debug.Log("you pressed redon");
                     if (redOnBool == true)
                     {
                         redOnBool = false;
-                        UnityEngine.Debug.Log("you pressed redon it's off");
+                        Debug.Log("you pressed redon it's off");
 
                     }
                     else
@@ -173,22 +175,22 @@ public class thermNew6test : UnityEngine.MonoBehaviour
 
                         redOnBool = true;
 
-                        UnityEngine.Debug.Log("you pressed redon it's on");
+                        Debug.Log("you pressed redon it's on");
                     }
                 }
                 if (hit.collider.tag == "blueOn")
                 {
-                    UnityEngine.Debug.Log("you pressed blueon");
+                    Debug.Log("you pressed blueon");
 
                     if (blueOnBool == true)
                     {
                         blueOnBool = false;
-                        UnityEngine.Debug.Log("you pressed blueon it's off");
+                        Debug.Log("you pressed blueon it's off");
                     }
                     else
                     {
                         blueOnBool = true;
-                        UnityEngine.Debug.Log("you pressed blueon it's on");
+                        Debug.Log("you pressed blueon it's on");
                     }
                 }
                 if (hit.collider.tag == "blueGaugeZoom")
@@ -238,7 +240,7 @@ public class thermNew6test : UnityEngine.MonoBehaviour
             thermCount = thermCount - 0.1f;
         }
 
-        this.thermCountPrint = thermCount.ToString("F1");
+        thermCountPrint = thermCount.ToString("F1");
 
         // While the red set is off, the redhand7, wrench and recovery flags are forced off every
         // frame.
@@ -286,23 +288,23 @@ public class thermNew6test : UnityEngine.MonoBehaviour
         // Blue wins when both zooms are set, because red is cleared before its check.
         if (zoomBlueBool == true)
         {
-            this.cameraBlueGauge.enabled = true;
+            cameraBlueGauge.enabled = true;
             zoomRedBool = false;
         }
         else
         {
-            this.cameraBlueGauge.enabled = false;
+            cameraBlueGauge.enabled = false;
         }
 
 
         if (zoomRedBool == true)
         {
-            this.cameraRedGauge.enabled = true;
+            cameraRedGauge.enabled = true;
             zoomBlueBool = false;
         }
         else
         {
-            this.cameraRedGauge.enabled = false;
+            cameraRedGauge.enabled = false;
         }
 
 
@@ -317,18 +319,18 @@ public class thermNew6test : UnityEngine.MonoBehaviour
     /// </summary>
     void OnGUI()
     {
-        UnityEngine.GUI.skin = this.customSkin2;
+        GUI.skin = customSkin2;
 
         if (tempBool == true)
         {
-            UnityEngine.GUI.Label(new UnityEngine.Rect(-43f, 330f, 400f, 400f), this.aTexture);
+            GUI.Label(new Rect(-43f, 330f, 400f, 400f), aTexture);
 
-            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
-            UnityEngine.GUI.skin = this.customSkin1;
-            UnityEngine.GUI.Label(new UnityEngine.Rect(30f, 425, 600f, 40f), string.Empty + this.objectHitter);
+            GUI.Label(new Rect(30f, 425, 600f, 40f), string.Empty + objectHitter);
+            GUI.skin = customSkin1;
+            GUI.Label(new Rect(30f, 425, 600f, 40f), string.Empty + objectHitter);
 
-            UnityEngine.GUI.skin = this.customSkin;
-            UnityEngine.GUI.Label(new UnityEngine.Rect(90, 375f, 200, 200), this.thermCountPrint + "c");
+            GUI.skin = customSkin;
+            GUI.Label(new Rect(90, 375f, 200, 200), thermCountPrint + "c");
         }
 
 

@@ -53,10 +53,10 @@ public class thermNew7btest : MonoBehaviour {
 	}
 	
 	void Update (){
-		Ray aRayThick = Camera.main.ScreenPointToRay(Input.mousePosition);
+		Ray aRay = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit aHit;
 		if (Input.GetMouseButtonDown(0) )
-			if( Physics.Raycast(aRayThick, out aHit,10000, myThermLayerMask) )
+			if( Physics.Raycast(aRay, out aHit,10000, myThermLayerMask) )
 			{ 
 			Debug.Log("You hit: " + aHit.collider.gameObject);	
 			// Tags not listed below still show as the label but leave the previous goal in place.
@@ -105,7 +105,7 @@ public class thermNew7btest : MonoBehaviour {
 			if (zoomRedBool == true) {
 				zoomRedBool = false;
 			}
-			if( Physics.Raycast(aRayThick, out aHit,10000, myGaugeLayerMask))
+			if( Physics.Raycast(aRay, out aHit,10000, myGaugeLayerMask))
 			{ 
 				Debug.Log("Gauge: " + aHit.collider.gameObject);	
 				

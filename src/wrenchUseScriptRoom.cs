@@ -44,11 +44,11 @@ public class wrenchUseScriptRoom : MonoBehaviour {
 			}
 		} else if (masterBool) { 
 			if (wrenchUse) {
-				Ray rayy = Camera.main.ScreenPointToRay(Input.mousePosition); 
-				RaycastHit hitt;
-				if (Input.GetMouseButtonDown(0) && Physics.Raycast(rayy, out hitt, 1000f)) {
-					if (hitt.collider.gameObject.tag == "W1ValveR") { W1onOff = !W1onOff; }
-					if (hitt.collider.gameObject.tag == "W2ValveR") { W2onOff = !W2onOff; }
+				Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition); 
+				RaycastHit hit;
+				if (Input.GetMouseButtonDown(0) && Physics.Raycast(ray, out hit, 1000f)) {
+					if (hit.collider.gameObject.tag == "W1ValveR") { W1onOff = !W1onOff; }
+					if (hit.collider.gameObject.tag == "W2ValveR") { W2onOff = !W2onOff; }
 				}
 			} else  {
 				W1onOff = false;

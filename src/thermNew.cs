@@ -270,7 +270,7 @@ public class thermNew : MonoBehaviour {
 				
 			}
 			
-			//fault 6 analyzer message and thermometer values
+			//fault 5 analyzer message and thermometer values
 			if(tempFaultFive){				
 				if(hit.collider.gameObject.tag == "Pipe to Compressor"){objectHitter = "Suction Line";thermGoal = 1;}
 				if(hit.collider.gameObject.tag == "Pipe to Condenser"){thermGoal = 63;}
@@ -292,7 +292,7 @@ public class thermNew : MonoBehaviour {
 				
 			}
 		
-			//fault 5 analyzer message and thermometer values
+			//fault 6 analyzer message and thermometer values
 			if(tempFaultSix){				
 				if(hit.collider.gameObject.tag == "Pipe to Compressor"){objectHitter = "Suction Line";thermGoal = 5;}
 				if(hit.collider.gameObject.tag == "Pipe to Condenser"){thermGoal = 63;}
